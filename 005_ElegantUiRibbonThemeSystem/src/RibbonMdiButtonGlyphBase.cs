@@ -1,0 +1,62 @@
+using System;
+using System.Windows.Forms;
+
+namespace Elegant.Ui.RibbonTheme.System {
+    /// <summary>
+    /// Base class for window buttons
+    /// </summary>
+    [Serializable]
+    public abstract class RibbonMdiButtonGlyphBase : Glyph {
+        #region Constructors
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        protected RibbonMdiButtonGlyphBase() {
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>
+        /// Subclasses choose which window button is drawn; the base draws none itself.
+        /// </summary>
+        protected abstract CaptionButton CaptionButtonType {
+            get;
+        }
+
+        /// <summary>
+        /// The visual style part used when drawing themed; it must match CaptionButtonType.
+        /// </summary>
+        protected abstract UxThemePart ThemePart {
+            get;
+        }
+        #endregion
+
+        #region Methods
+        /// <summary>
+        /// Maps ribbon button states to Windows Forms button states; Hot maps to Normal because
+        /// that type has no hover state.
+        /// </summary>
+        private static global::System.Windows.Forms.ButtonState GetButtonState(global::Elegant.Ui.ButtonState state) {
+            switch(state) {
+                case global::Elegant.Ui.ButtonState.Normal: return global::System.Windows.Forms.ButtonState.Normal;
+                case global::Elegant.Ui.ButtonState.Hot: return global::System.Windows.Forms.ButtonState.Normal;
+                case global::Elegant.Ui.ButtonState.Pressed: return global::System.Windows.Forms.ButtonState.Pushed;
+                // Any other state, including disabled, becomes Inactive.
+                default: return global::System.Windows.Forms.ButtonState.Inactive;
+            }
+        }
+        /// <summary>
+        /// Maps ribbon button states to visual style states one to one; any unlisted state is drawn
+        /// as Disabled.
+        /// </summary>
+        private static UxThemeState GetThemeState(global::Elegant.Ui.ButtonState state) {
+            switch(state) {
+                case global::Elegant.Ui.ButtonState.Normal: return UxThemeState.NormalState;
+                case global::Elegant.Ui.ButtonState.Hot: return UxThemeState.Hot;
+                case global::Elegant.Ui.ButtonState.Pressed: return UxThemeState.Pressed;
+                default: return UxThemeState.Disabled;
+            }
+        }
+        #endregion
+    }
+}
