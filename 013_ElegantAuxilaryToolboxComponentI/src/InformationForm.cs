@@ -124,7 +124,7 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
 			finally
 			{
 				// The window closes even when the engine throws.
-				Close();
+				Invoke(new MethodInvoker(Close));
 			}
 		}
 		
@@ -156,8 +156,10 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
 #endregion
 
 #region Public methods
+		// The engine calls these from its worker thread; each runs on the window's thread.
 		public void AddOperationLogEntry(string message)
 		{
+			if (InvokeRequired) { Invoke(new System.Action<string>(AddOperationLogEntry), message); return; }
 			if (OperationLogTextBox.Text.Length == 0)
 				OperationLogTextBox.Text = message;
 			else
@@ -170,12 +172,14 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
 		
 		public void IncreaseOperationProgess(int percentageDelta)
 		{
+			if (InvokeRequired) { Invoke(new System.Action<int>(IncreaseOperationProgess), percentageDelta); return; }
 			// The bar throws ArgumentOutOfRangeException if the sum leaves its 0 to 100 range.
 			OperationProgressBar.Value += percentageDelta;
 		}
 		
 		public void SetOperationProgess(int percentage)
 		{
+			if (InvokeRequired) { Invoke(new System.Action<int>(SetOperationProgess), percentage); return; }
 			OperationProgressBar.Value = percentage;
 		}
 #endregion

@@ -605,8 +605,8 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
         {
             try
             {
-                Process[] processes = Process.GetProcesses();
-                foreach (Process process in processes) 
+                System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
+                foreach (System.Diagnostics.Process process in processes) 
                     if (String.Compare(process.ProcessName, "devenv", /*ignoreCase:*/ true, CultureInfo.InvariantCulture)==0)
                         return true;
             }
@@ -623,7 +623,7 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
         {
             if(_InformationForm != null)
             {
-                _InformationForm.Hide();
+                _InformationForm.Invoke(new MethodInvoker(_InformationForm.Hide));
             }
             MessageBox.Show(
                 "Usage: VSToolboxInstaller.exe [-Silent] { -Install | -Uninstall } -TabName <tab-name> { -VSVersionAll <path-to-assembly> | { -VSVersion71 <path-to-assembly> -VSVersion80 <path-to-assembly> }",

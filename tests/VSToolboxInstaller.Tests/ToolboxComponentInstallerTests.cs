@@ -1,0 +1,105 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Elegant.Auxilary;
+using Elegant.Auxilary.ToolboxComponentInstaller;
+using Xunit;
+
+namespace VSToolboxInstaller.Tests
+{
+    // One class: the installer's check looks at every process on the machine, so these run one by one.
+    public class ToolboxComponentInstallerTests
+    {
+        static readonly Type Engine = typeof(ToolboxComponentInstallerEngine);
+        static readonly string Installer = Engine.Assembly.Location;
+
+        // Runs the installer as its own process (it reads the process's command line), waits for a
+        // window with the given title, answers it with a key, and returns the exit code.
+        static int Run(string args, params string[] windowsAndKeys)
+        {
+            using (var installer = Process.Start(new ProcessStartInfo(Installer, args) { UseShellExecute = false }))
+            {
+                for (int i = 0; i < windowsAndKeys.Length; i += 2)
+                    Assert.True(Xdotool("search --sync --onlyvisible --name \"" + windowsAndKeys[i] + "\" windowfocus --sync key " + windowsAndKeys[i + 1]),
+                        "no window " + windowsAndKeys[i]);
+                Assert.True(installer.WaitForExit(20000), "the installer did not end");
+                return installer.ExitCode;
+            }
+        }
+
+        static bool Xdotool(string args)
+        {
+            using (var xdotool = Process.Start(new ProcessStartInfo("timeout", "15 xdotool " + args) { UseShellExecute = false }))
+            {
+                xdotool.WaitForExit();
+                return xdotool.ExitCode == 0;
+            }
+        }
+
+        [Fact]
+        public void UsageBoxForMissingSwitches()
+        {
+            Assert.Equal(0, Run("-Silent -Install -TabName Tab", "Toolbox component installation utility", "Return"));
+        }
+
+        [Fact]
+        public void CancelWhileVisualStudioIsOpenGivesMinusOne()
+        {
+            string devenv = Path.Combine(Path.GetTempPath(), "devenv");
+            File.Copy("/bin/sleep", devenv, true);
+            using (var visualStudio = Process.Start(devenv, "60"))
+            {
+                try
+                {
+                    Assert.Equal(255, Run("-Silent -Uninstall -TabName Tab -VSVersionAll=" + Installer,
+                        "Toolbox component installer", "Escape", "Toolbox component installer", "Return"));
+                }
+                finally
+                {
+                    visualStudio.Kill();
+                    visualStudio.WaitForExit();
+                }
+            }
+        }
+
+        [Fact]
+        public void InteractiveRunShowsTheProgressWindowAndClosesIt()
+        {
+            Assert.Equal(0, Run("-Install -TabName Tab -VSVersionAll=" + Installer, "InformationForm", "space"));
+            Assert.Equal(0, Run("-Silent -Install -TabName Tab -VSVersionAll=" + Installer));
+        }
+
+        static string Log(string args, string perform)
+        {
+            var form = new InformationForm();
+            bool prepared = (bool)Engine.GetMethod("PrepareCurrentInstallationInfos", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new CommandLineArguments(args.Split(' ')) });
+            Assert.True(prepared);
+            Engine.GetField("_InformationForm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, form);
+            Engine.GetMethod(perform, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "Tab" });
+            return ((TextBox)typeof(InformationForm).GetField("OperationLogTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
+        }
+
+        [Fact]
+        public void InstallAndUninstallRunForEachRequestedVersion()
+        {
+            string both = Log("-VSVersionAll=" + Installer, "PerformInstallation");
+            Assert.Contains("Microsoft Visual Studio 7.1 integration complete", both);
+            Assert.Contains("Microsoft Visual Studio 8.0 integration complete", both);
+            Assert.EndsWith("Integration complete", both);
+
+            string only80 = Log("-VSVersion80=" + Installer, "PerformUninstallation");
+            Assert.DoesNotContain("7.1", only80);
+            Assert.Contains("Microsoft Visual Studio 8.0 deintegration complete", only80);
+        }
+
+        [Fact]
+        public void NoRequestedVersionIsRefused()
+        {
+            var prepare = Engine.GetMethod("PrepareCurrentInstallationInfos", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.False((bool)prepare.Invoke(null, new object[] { new CommandLineArguments(new[] { "-VSVersion90=a.dll" }) }));
+        }
+    }
+}
