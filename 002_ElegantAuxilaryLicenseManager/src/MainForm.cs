@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Elegant.Grid;
+using Elegant.Ui.Grid;
 
 namespace Elegant.Auxilary.LicenseManager
 {
@@ -13,14 +13,14 @@ namespace Elegant.Auxilary.LicenseManager
 	/// </summary>
 	public class MainForm : System.Windows.Forms.Form
 	{
-		private Elegant.Grid.BoundGridControl InstalledLicensesGridControl;
-		private Elegant.Grid.Column ProductColumn;
-		private Elegant.Grid.Column VersionColumn;
-		private Elegant.Grid.Column LicenseKeyColumn;
+		private Elegant.Ui.Grid.BoundGridControl InstalledLicensesGridControl;
+		private Elegant.Ui.Grid.Column ProductColumn;
+		private Elegant.Ui.Grid.Column VersionColumn;
+		private Elegant.Ui.Grid.Column LicenseKeyColumn;
 		private System.Windows.Forms.Button InstallLicenseButton;
 		private System.Windows.Forms.Button UninstallLicensesButton;
 		private System.Windows.Forms.Button CloseButton;
-		private Elegant.Grid.CellStyle InstalledLicensesGridControlGeneralCellStyle;
+		private Elegant.Ui.Grid.CellStyle InstalledLicensesGridControlGeneralCellStyle;
 		private System.Windows.Forms.MenuItem UninstallLicenseMenuItem;
 		private System.Windows.Forms.ContextMenu InstalledLicensesGridControlContextMenu;
 		private System.Windows.Forms.MenuItem InstallLicenseMenuItem;
@@ -63,11 +63,11 @@ namespace Elegant.Auxilary.LicenseManager
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
-			this.InstalledLicensesGridControl = new Elegant.Grid.BoundGridControl();
-			this.InstalledLicensesGridControlGeneralCellStyle = new Elegant.Grid.CellStyle();
-			this.ProductColumn = new Elegant.Grid.Column();
-			this.VersionColumn = new Elegant.Grid.Column();
-			this.LicenseKeyColumn = new Elegant.Grid.Column();
+			this.InstalledLicensesGridControl = new Elegant.Ui.Grid.BoundGridControl();
+			this.InstalledLicensesGridControlGeneralCellStyle = new Elegant.Ui.Grid.CellStyle();
+			this.ProductColumn = new Elegant.Ui.Grid.Column();
+			this.VersionColumn = new Elegant.Ui.Grid.Column();
+			this.LicenseKeyColumn = new Elegant.Ui.Grid.Column();
 			this.InstalledLicensesGridControlContextMenu = new System.Windows.Forms.ContextMenu();
 			this.InstallLicenseMenuItem = new System.Windows.Forms.MenuItem();
 			this.UninstallLicenseMenuItem = new System.Windows.Forms.MenuItem();
@@ -83,14 +83,14 @@ namespace Elegant.Auxilary.LicenseManager
 			// InstalledLicensesGridControl
 			// 
 			this.InstalledLicensesGridControl.AllowColumnSorting = false;
-			this.InstalledLicensesGridControl.CellStyles.AddRange(new Elegant.Grid.CellStyle[] {
+			this.InstalledLicensesGridControl.CellStyles.AddRange(new Elegant.Ui.Grid.CellStyle[] {
 																								   this.InstalledLicensesGridControlGeneralCellStyle});
 			this.InstalledLicensesGridControl.CellVerticalBorderWidth = 0;
-			this.InstalledLicensesGridControl.Columns.AddRange(new Elegant.Grid.Column[] {
+			this.InstalledLicensesGridControl.Columns.AddRange(new Elegant.Ui.Grid.Column[] {
 																							 this.ProductColumn,
 																							 this.VersionColumn,
 																							 this.LicenseKeyColumn});
-			this.InstalledLicensesGridControl.ColumnsAutoSizeMode = Elegant.Grid.ColumnAutoSizeMode.ProportionalFill;
+			this.InstalledLicensesGridControl.ColumnsAutoSizeMode = Elegant.Ui.Grid.ColumnAutoSizeMode.ProportionalFill;
 			this.InstalledLicensesGridControl.ContextMenu = this.InstalledLicensesGridControlContextMenu;
 			this.InstalledLicensesGridControl.Cursor = System.Windows.Forms.Cursors.Default;
 			this.InstalledLicensesGridControl.DataMember = null;
@@ -144,7 +144,7 @@ namespace Elegant.Auxilary.LicenseManager
 			// 
 			this.VersionColumn.DataPropertyName = "Version";
 			this.VersionColumn.FillWeight = 43.10305F;
-			this.VersionColumn.HeaderText = null;
+			this.VersionColumn.HeaderText = "Version";
 			this.VersionColumn.MappingDisplayDataMember = null;
 			this.VersionColumn.MappingValueDataMember = null;
 			this.VersionColumn.Width = 107;

@@ -22,7 +22,7 @@ namespace VSToolboxInstaller.Tests
             using (var installer = Process.Start(new ProcessStartInfo(Installer, args) { UseShellExecute = false }))
             {
                 for (int i = 0; i < windowsAndKeys.Length; i += 2)
-                    Assert.True(Xdotool("search --sync --onlyvisible --name \"" + windowsAndKeys[i] + "\" windowfocus --sync key " + windowsAndKeys[i + 1]),
+                    Assert.True(Xdotool("search --sync --onlyvisible --name \"" + windowsAndKeys[i] + "\" key --window %1 " + windowsAndKeys[i + 1]),
                         "no window " + windowsAndKeys[i]);
                 Assert.True(installer.WaitForExit(20000), "the installer did not end");
                 return installer.ExitCode;

@@ -1,0 +1,139 @@
+// Stand-in for the control library's grid (Elegant.Ui.Grid): cell styles. Plain but working; see stubs/Elegant.Ui/README.md.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+
+namespace Elegant.Ui.Grid
+{
+    /// <summary>
+    /// A style holds only the values set on it. A cell's style is inherited: the grid's styles, then
+    /// its column's, then the cell's own, each from the base style type to the cell's style type.
+    /// </summary>
+    [ToolboxItem(false), DesignTimeVisible(false)]
+    public class CellStyle : Component
+    {
+        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+
+        internal CellStyleCollection Collection { get; set; }
+
+        /// <summary>Gives the style whose values this one reads where it has none of its own.</summary>
+        internal Func<CellStyle> Parent { get; set; }
+
+        protected T Get<T>(T defaultValue, [CallerMemberName] string name = null)
+        {
+            object value;
+            return TryGet(name, out value) ? (T)value : defaultValue;
+        }
+
+        private bool TryGet(string name, out object value)
+        {
+            if (_values.TryGetValue(name, out value))
+                return true;
+            CellStyle parent = Parent != null ? Parent() : null;
+            return parent != null && parent.TryGet(name, out value);
+        }
+
+        protected void Set(object value, [CallerMemberName] string name = null)
+        {
+            _values[name] = value;
+            if (Collection != null && Collection.GridControl != null)
+                Collection.GridControl.Invalidate();
+        }
+
+        internal void MergeFrom(CellStyle style)
+        {
+            foreach (KeyValuePair<string, object> value in style._values)
+                _values[value.Key] = value.Value;
+        }
+
+        public bool AllowEdit { get { return Get(true); } set { Set(value); } }
+        public Color BackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public Color SelectedBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public Color InactiveSelectedBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
+    }
+
+    public class TextCellStyle : CellStyle
+    {
+        public ContentAlignment TextAlignment { get { return Get(ContentAlignment.MiddleLeft); } set { Set(value); } }
+        public Color TextColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public Font TextFont { get { return Get<Font>(null); } set { Set(value); } }
+        public Color SelectedTextColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public Color InactiveSelectedTextColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public StringTrimming TextTrimming { get { return Get(StringTrimming.EllipsisCharacter); } set { Set(value); } }
+    }
+
+    public class ColumnHeaderCellStyle : TextCellStyle
+    {
+    }
+
+    /// <summary>The styles of a grid, column or cell, at most one of each type.</summary>
+    public class CellStyleCollection : IEnumerable
+    {
+        private readonly List<CellStyle> _styles = new List<CellStyle>();
+        private readonly object _owner;
+
+        internal CellStyleCollection(object owner)
+        {
+            _owner = owner;
+        }
+
+        internal GridControlBase GridControl
+        {
+            get
+            {
+                if (_owner is GridControlBase)
+                    return (GridControlBase)_owner;
+                if (_owner is Column)
+                    return ((Column)_owner).GridControl;
+                return _owner is Cell ? ((Cell)_owner).GridControl : null;
+            }
+        }
+
+        public int Count { get { return _styles.Count; } }
+
+        /// <summary>The style of exactly this type, created and added when there is none.</summary>
+        public CellStyle this[Type styleType]
+        {
+            get
+            {
+                CellStyle style = Find(styleType);
+                if (style == null)
+                {
+                    style = (CellStyle)Activator.CreateInstance(styleType);
+                    Add(style);
+                }
+                return style;
+            }
+        }
+
+        internal CellStyle Find(Type styleType)
+        {
+            return _styles.Find(style => style.GetType() == styleType);
+        }
+
+        public void Add(CellStyle style)
+        {
+            CellStyle existing = Find(style.GetType());
+            if (existing != null)
+                _styles.Remove(existing);
+            style.Collection = this;
+            _styles.Add(style);
+            if (GridControl != null)
+                GridControl.Invalidate();
+        }
+
+        public void AddRange(CellStyle[] styles)
+        {
+            foreach (CellStyle style in styles)
+                Add(style);
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return _styles.GetEnumerator();
+        }
+    }
+}

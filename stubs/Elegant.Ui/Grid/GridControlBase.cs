@@ -1,0 +1,872 @@
+// Stand-in for the control library's grid (Elegant.Ui.Grid): the control. Plain but working: it lays
+// out, paints, scrolls, focuses and selects; see stubs/Elegant.Ui/README.md.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Elegant.Ui.Grid
+{
+    public delegate void CellDataEventHandler(object sender, CellDataEventArgs e);
+    public delegate void ModifyCellStyleEventHandler(object sender, ModifyCellStyleEventArgs e);
+
+    public class CellDataEventArgs : EventArgs
+    {
+        internal CellDataEventArgs(Cell cell, object newValue)
+        {
+            Cell = cell;
+            NewValue = newValue;
+        }
+
+        public Cell Cell { get; private set; }
+
+        /// <summary>The value to show; starts as the value the grid would show.</summary>
+        public object NewValue { get; set; }
+    }
+
+    public class ModifyCellStyleEventArgs : EventArgs
+    {
+        internal ModifyCellStyleEventArgs(Cell cell, CellStyle style)
+        {
+            Cell = cell;
+            Style = style;
+        }
+
+        public Cell Cell { get; private set; }
+
+        /// <summary>A copy of the cell's style for this paint only.</summary>
+        public CellStyle Style { get; private set; }
+    }
+
+    public abstract class GridControlBase : Control, ISupportInitialize
+    {
+        private static readonly Graphics MeasuringGraphics = Graphics.FromImage(new Bitmap(1, 1));
+
+        private readonly VScrollBar _verticalScrollBar = new VScrollBar();
+        private readonly HeaderRow _headerRow;
+        private readonly List<Row> _visibleRows = new List<Row>();
+        private readonly Dictionary<Row, Rectangle> _rowBounds = new Dictionary<Row, Rectangle>();
+        private readonly HashSet<Row> _selectedRows = new HashSet<Row>();
+        private readonly Dictionary<Column, Cell> _headerCells = new Dictionary<Column, Cell>();
+        private Row _focusedRow;
+        private Column _focusedColumn;
+        private Row _selectionAnchor;
+        private int _firstVisibleRowIndex;
+        private int _updateCount;
+        private bool _layoutNeeded = true;
+        private bool _headerVisible = true;
+        private int _cellVerticalBorderWidth = 1;
+        private int _cellHorizontalBorderHeight = 1;
+        private ColumnAutoSizeMode _columnsAutoSizeMode;
+
+        protected GridControlBase()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint |
+                ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            BackColor = SystemColors.Window;
+            Columns = new ColumnCollection(this);
+            CellStyles = new CellStyleCollection(this);
+            _headerRow = new HeaderRow(this);
+            _verticalScrollBar.Dock = DockStyle.Right;
+            _verticalScrollBar.Visible = false;
+            _verticalScrollBar.ValueChanged += delegate
+            {
+                _firstVisibleRowIndex = _verticalScrollBar.Value;
+                LayoutNeeded();
+                OnVerticalScrollBarValueChanged(EventArgs.Empty);
+            };
+            Controls.Add(_verticalScrollBar);
+            ShowFocusRectangle = true;
+            MultipleSelection = true;
+        }
+
+        public event EventHandler SelectionChanged;
+        public event CellDataEventHandler ModifyCellDisplayValue;
+        public event ModifyCellStyleEventHandler ModifyCellStyle;
+
+        public ColumnCollection Columns { get; private set; }
+        public CellStyleCollection CellStyles { get; private set; }
+
+        public ColumnAutoSizeMode ColumnsAutoSizeMode
+        {
+            get { return _columnsAutoSizeMode; }
+            set { _columnsAutoSizeMode = value; LayoutNeeded(); }
+        }
+
+        public bool HeaderVisible
+        {
+            get { return _headerVisible; }
+            set { _headerVisible = value; LayoutNeeded(); }
+        }
+
+        public int CellVerticalBorderWidth
+        {
+            get { return _cellVerticalBorderWidth; }
+            set { _cellVerticalBorderWidth = value; LayoutNeeded(); }
+        }
+
+        public int CellHorizontalBorderHeight
+        {
+            get { return _cellHorizontalBorderHeight; }
+            set { _cellHorizontalBorderHeight = value; LayoutNeeded(); }
+        }
+
+        public bool MultipleSelection { get; set; }
+        public bool FullRowFocus { get; set; }
+        public bool ShowFocusRectangle { get; set; }
+        public bool ShowSelectionAlways { get; set; }
+
+        // Settings of the designer that this stand-in keeps but does not act on.
+        public bool AllowColumnSorting { get; set; }
+        public bool DockRepositionExpected { get; set; }
+        public Color GroupByBoxInfoTextColor { get; set; }
+        public string HeaderLeftHoveredCustomGlyphName { get; set; }
+        public string HeaderLeftNormalCustomGlyphName { get; set; }
+        public string HeaderRightHoveredCustomGlyphName { get; set; }
+        public string HeaderRightNormalCustomGlyphName { get; set; }
+        public bool HorizontalScrollBarEnabled { get; set; }
+        public bool HorizontalScrollBarVisible { get; set; }
+        public int HorizontalScrollBarHeight { get; set; }
+        public int HorizontalScrollBarLargeChange { get; set; }
+        public int HorizontalScrollBarMaximum { get; set; }
+        public int HorizontalScrollBarSmallChange { get; set; }
+        public int HorizontalScrollBarValue { get; set; }
+        public bool ShowHorizontalScrollBarButtons { get; set; }
+        public bool ShowVerticalScrollBarButtons { get; set; }
+        public bool VerticalScrollBarEnabled { get; set; }
+        public bool VerticalScrollBarVisible { get; set; }
+        public int VerticalScrollBarLargeChange { get; set; }
+        public int VerticalScrollBarMaximum { get; set; }
+        public int VerticalScrollBarSmallChange { get; set; }
+        public int VerticalScrollBarValue { get; set; }
+        public int VerticalScrollBarWidth { get; set; }
+        public double OverlayImageOpacity { get; set; }
+
+        /// <summary>The focused cell; setting it focuses its row and column.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Cell FocusedCell
+        {
+            get
+            {
+                DataRow row = _focusedRow as DataRow;
+                Column column = _focusedColumn ?? FirstVisibleColumn();
+                return row != null && column != null ? row.Cells[column] : null;
+            }
+            set
+            {
+                if (value == null)
+                    SetFocus(null, null);
+                else
+                    SetFocus(value.Row, value.Column);
+            }
+        }
+
+        [Browsable(false)]
+        public Row FocusedRow
+        {
+            get { return _focusedRow; }
+            set { SetFocus(value, _focusedColumn); }
+        }
+
+        [Browsable(false)]
+        public int FocusedRowIndex
+        {
+            get { return _focusedRow != null ? _focusedRow.Index : -1; }
+        }
+
+        // ---------------------------------------------------------------- rows, supplied by the kind of grid
+
+        /// <summary>The number of rows as shown.</summary>
+        internal abstract int DisplayRowCount { get; }
+
+        /// <summary>The row shown at the index.</summary>
+        internal abstract Row GetDisplayRow(int index);
+
+        /// <summary>Whether a row gets a cell for a column when the cell is first asked for.</summary>
+        internal virtual bool AutoCreatesCells
+        {
+            get { return true; }
+        }
+
+        internal IEnumerable<Row> SelectedRowsInOrder()
+        {
+            var rows = new List<Row>(_selectedRows);
+            rows.Sort((a, b) => a.Index.CompareTo(b.Index));
+            return rows;
+        }
+
+        /// <summary>Called after the rows changed: keeps focus and selection on rows still shown.</summary>
+        internal void OnRowsChanged(Func<Row, Row> findNewRow)
+        {
+            Row focused = _focusedRow != null ? findNewRow(_focusedRow) : null;
+            var selected = new List<Row>();
+            foreach (Row row in _selectedRows)
+            {
+                Row newRow = findNewRow(row);
+                if (newRow != null)
+                    selected.Add(newRow);
+            }
+            bool selectionChanged = selected.Count != _selectedRows.Count;
+            _selectedRows.Clear();
+            _selectedRows.UnionWith(selected);
+            _focusedRow = focused;
+            _selectionAnchor = focused;
+            _firstVisibleRowIndex = Math.Max(0, Math.Min(_firstVisibleRowIndex, DisplayRowCount - 1));
+            LayoutNeeded();
+            if (selectionChanged)
+                OnSelectionChanged(EventArgs.Empty);
+        }
+
+        // ---------------------------------------------------------------- values and styles
+
+        internal object GetItemValue(object item, Column column)
+        {
+            string member = column.DataPropertyName;
+            if (string.IsNullOrEmpty(member))
+                return item;
+            if (member.StartsWith("[") && member.EndsWith("]"))
+                return ((IList)item)[int.Parse(member.Substring(1, member.Length - 2))];
+            PropertyDescriptor property = TypeDescriptor.GetProperties(item).Find(member, true);
+            return property != null ? property.GetValue(item) : null;
+        }
+
+        internal void SetItemValue(object item, Column column, object value)
+        {
+            string member = column.DataPropertyName;
+            if (member.StartsWith("[") && member.EndsWith("]"))
+            {
+                ((IList)item)[int.Parse(member.Substring(1, member.Length - 2))] = value;
+                return;
+            }
+            PropertyDescriptor property = TypeDescriptor.GetProperties(item).Find(member, true);
+            if (value != null && value != DBNull.Value && !property.PropertyType.IsInstanceOfType(value))
+            {
+                Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                value = Convert.ChangeType(value, type);
+            }
+            property.SetValue(item, value ?? DBNull.Value);
+        }
+
+        internal Type GetCellType(DataRow row, Column column)
+        {
+            if (column.CellType != null)
+                return column.CellType;
+            object value = row.Data != null ? GetItemValue(row.Data, column) : null;
+            return CellsManager.GetCellTypeByDataType(value != null ? value.GetType() : typeof(string));
+        }
+
+        internal virtual object GetDisplayValue(Cell cell)
+        {
+            object value = cell.DataValue;
+            Column column = cell.Column;
+            if (column.MappingDataSource != null && !string.IsNullOrEmpty(column.MappingValueDataMember))
+            {
+                value = MapValue(column, value, column.MappingValueDataMember, column.MappingDisplayDataMember);
+            }
+            var e = new CellDataEventArgs(cell, value);
+            OnModifyCellDisplayValue(e);
+            return e.NewValue;
+        }
+
+        internal virtual object ParseDisplayValue(Cell cell, object displayValue)
+        {
+            Column column = cell.Column;
+            if (column.MappingDataSource != null && !string.IsNullOrEmpty(column.MappingValueDataMember))
+                return MapValue(column, displayValue, column.MappingDisplayDataMember, column.MappingValueDataMember);
+            return displayValue;
+        }
+
+        /// <summary>Finds the lookup item whose fromMember equals the value and returns its toMember.</summary>
+        private static object MapValue(Column column, object value, string fromMember, string toMember)
+        {
+            IList list = ListBindingHelper.GetList(column.MappingDataSource, "") as IList;
+            if (list == null)
+                return value;
+            foreach (object item in list)
+            {
+                object from = GetMember(item, fromMember);
+                if (Equals(from, value) || (from != null && value != null && from.ToString() == value.ToString()))
+                    return GetMember(item, toMember);
+            }
+            return null;
+        }
+
+        internal static object GetMember(object item, string member)
+        {
+            if (string.IsNullOrEmpty(member))
+                return item;
+            if (member.StartsWith("[") && member.EndsWith("]"))
+            {
+                int index = int.Parse(member.Substring(1, member.Length - 2));
+                IList list = (IList)item;
+                return list[index < 0 ? list.Count + index : index];
+            }
+            PropertyDescriptor property = TypeDescriptor.GetProperties(item).Find(member, true);
+            return property != null ? property.GetValue(item) : null;
+        }
+
+        /// <summary>A flat style of the given type from the grid's styles, the column's and the cell's own.</summary>
+        internal CellStyle GetInheritedStyle(Column column, Type styleType, CellStyle own)
+        {
+            var chain = new List<Type>();
+            for (Type type = styleType; type != typeof(Component) && type != null; type = type.BaseType)
+                chain.Insert(0, type);
+            var style = (CellStyle)Activator.CreateInstance(styleType);
+            foreach (CellStyleCollection styles in new[] { CellStyles, column != null ? column.CellStyles : null })
+            {
+                if (styles == null)
+                    continue;
+                foreach (Type type in chain)
+                {
+                    CellStyle layer = styles.Find(type);
+                    if (layer != null)
+                        style.MergeFrom(layer);
+                }
+            }
+            if (own != null)
+                style.MergeFrom(own);
+            return style;
+        }
+
+        /// <summary>The style a cell paints with this time: its inherited style, then ModifyCellStyle.</summary>
+        internal CellStyle GetPaintStyle(Cell cell)
+        {
+            CellStyle style = cell.GetInheritedStyleClone();
+            var e = new ModifyCellStyleEventArgs(cell, style);
+            OnModifyCellStyle(e);
+            return e.Style;
+        }
+
+        protected virtual void OnModifyCellDisplayValue(CellDataEventArgs e)
+        {
+            if (ModifyCellDisplayValue != null)
+                ModifyCellDisplayValue(this, e);
+        }
+
+        protected virtual void OnModifyCellStyle(ModifyCellStyleEventArgs e)
+        {
+            if (ModifyCellStyle != null)
+                ModifyCellStyle(this, e);
+        }
+
+        protected virtual void OnSelectionChanged(EventArgs e)
+        {
+            if (SelectionChanged != null)
+                SelectionChanged(this, e);
+        }
+
+        protected virtual void OnVerticalScrollBarValueChanged(EventArgs e)
+        {
+        }
+
+        // ---------------------------------------------------------------- updates
+
+        public void BeginInit()
+        {
+            BeginUpdate();
+        }
+
+        public void EndInit()
+        {
+            EndUpdate();
+        }
+
+        public void BeginUpdate()
+        {
+            _updateCount++;
+        }
+
+        public void EndUpdate()
+        {
+            EndUpdate(true, true);
+        }
+
+        public void EndUpdate(bool relayout, bool invalidate)
+        {
+            if (_updateCount > 0)
+                _updateCount--;
+            if (_updateCount == 0)
+                LayoutNeeded();
+        }
+
+        internal void OnColumnsChanged(bool cells)
+        {
+            _headerCells.Clear();
+            LayoutNeeded();
+        }
+
+        internal void LayoutNeeded()
+        {
+            _layoutNeeded = true;
+            if (_updateCount == 0)
+                Invalidate();
+        }
+
+        // ---------------------------------------------------------------- layout
+
+        internal int HorizontalOffset
+        {
+            get { return 0; }
+        }
+
+        private int HeaderHeight
+        {
+            get { return HeaderVisible ? Font.Height + 10 : 0; }
+        }
+
+        private Rectangle ContentArea
+        {
+            get
+            {
+                Rectangle area = ClientRectangle;
+                if (_verticalScrollBar.Visible)
+                    area.Width -= _verticalScrollBar.Width;
+                return area;
+            }
+        }
+
+        private Column FirstVisibleColumn()
+        {
+            foreach (Column column in Columns)
+                if (column.Visible)
+                    return column;
+            return null;
+        }
+
+        private List<Column> VisibleColumns()
+        {
+            var columns = new List<Column>();
+            foreach (Column column in Columns)
+                if (column.Visible)
+                    columns.Add(column);
+            return columns;
+        }
+
+        private int MeasureRowHeight(Row row)
+        {
+            int height = Font.Height + 8;
+            DataRow dataRow = row as DataRow;
+            if (dataRow == null)
+                return height;
+            foreach (Column column in VisibleColumns())
+            {
+                Cell cell = dataRow.Cells[column];
+                if (cell != null)
+                    height = Math.Max(height, cell.MeasureContent(MeasuringGraphics, GetPaintStyle(cell)).Height);
+            }
+            return height;
+        }
+
+        internal void EnsureLayout()
+        {
+            if (!_layoutNeeded)
+                return;
+            _layoutNeeded = false;
+            int count = DisplayRowCount;
+            _firstVisibleRowIndex = Math.Max(0, Math.Min(_firstVisibleRowIndex, count - 1));
+
+            // Rows from the first visible one down to the bottom edge.
+            _visibleRows.Clear();
+            _rowBounds.Clear();
+            int top = HeaderHeight;
+            int fullyVisible = 0;
+            for (int index = _firstVisibleRowIndex; index < count && top < ClientSize.Height; index++)
+            {
+                Row row = GetDisplayRow(index);
+                row.Index = index;
+                int height = MeasureRowHeight(row);
+                _visibleRows.Add(row);
+                _rowBounds[row] = new Rectangle(0, top, 0, height);
+                top += height + CellHorizontalBorderHeight;
+                if (top <= ClientSize.Height)
+                    fullyVisible++;
+            }
+
+            bool scroll = count > 0 && (_firstVisibleRowIndex > 0 || fullyVisible < count - _firstVisibleRowIndex);
+            if (scroll)
+            {
+                _verticalScrollBar.Maximum = count - 1;
+                _verticalScrollBar.LargeChange = Math.Max(1, fullyVisible);
+                _verticalScrollBar.SmallChange = 1;
+                _verticalScrollBar.Value = _firstVisibleRowIndex;
+            }
+            _verticalScrollBar.Visible = scroll;
+
+            // Column widths across the content area.
+            List<Column> columns = VisibleColumns();
+            int width = ContentArea.Width;
+            float weights = 0;
+            foreach (Column column in columns)
+                weights += Math.Max(column.FillWeight, 0.01f);
+            int left = 0;
+            for (int i = 0; i < columns.Count; i++)
+            {
+                Column column = columns[i];
+                int columnWidth = column.Width;
+                if (ColumnsAutoSizeMode == ColumnAutoSizeMode.Fill)
+                    columnWidth = i == columns.Count - 1 ? width - left : (int)(width * Math.Max(column.FillWeight, 0.01f) / weights);
+                else if (ColumnsAutoSizeMode == ColumnAutoSizeMode.FillToRight && i == columns.Count - 1)
+                    columnWidth = Math.Max(column.Width, width - left);
+                column.Left = left;
+                column.ActualWidth = Math.Max(0, columnWidth);
+                left += column.ActualWidth;
+            }
+            foreach (Row row in _visibleRows)
+            {
+                Rectangle bounds = _rowBounds[row];
+                _rowBounds[row] = new Rectangle(0, bounds.Top, Math.Max(left, 0) - HorizontalOffset, bounds.Height);
+            }
+        }
+
+        internal Rectangle GetRowBounds(Row row)
+        {
+            EnsureLayout();
+            if (row is HeaderRow)
+                return new Rectangle(0, 0, ContentArea.Width, HeaderHeight);
+            Rectangle bounds;
+            return _rowBounds.TryGetValue(row, out bounds) ? bounds : new Rectangle(0, -10000, 0, 0);
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            _layoutNeeded = true;
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            LayoutNeeded();
+        }
+
+        // ---------------------------------------------------------------- visible rows and hit testing
+
+        /// <summary>The number of rows shown in the grid now.</summary>
+        [Browsable(false)]
+        public int VisibleItemCount
+        {
+            get
+            {
+                EnsureLayout();
+                return _visibleRows.Count;
+            }
+        }
+
+        /// <summary>The index-th row shown from the top.</summary>
+        public Row GetVisibleRow(int index)
+        {
+            EnsureLayout();
+            return index >= 0 && index < _visibleRows.Count ? _visibleRows[index] : null;
+        }
+
+        /// <summary>Scrolls so that the row at the index is fully shown.</summary>
+        public void EnsureVisibleVertically(int rowIndex)
+        {
+            EnsureLayout();
+            if (rowIndex < 0 || rowIndex >= DisplayRowCount)
+                return;
+            if (rowIndex < _firstVisibleRowIndex)
+            {
+                _firstVisibleRowIndex = rowIndex;
+            }
+            else
+            {
+                Rectangle bounds;
+                if (_rowBounds.TryGetValue(GetDisplayRow(rowIndex), out bounds) && bounds.Bottom <= ClientSize.Height)
+                    return;
+                // Walk up from the row until the rows above it no longer fit.
+                int space = ClientSize.Height - HeaderHeight;
+                int first = rowIndex;
+                space -= MeasureRowHeight(GetDisplayRow(rowIndex)) + CellHorizontalBorderHeight;
+                while (first > 0)
+                {
+                    int height = MeasureRowHeight(GetDisplayRow(first - 1)) + CellHorizontalBorderHeight;
+                    if (height > space)
+                        break;
+                    space -= height;
+                    first--;
+                }
+                _firstVisibleRowIndex = first;
+            }
+            LayoutNeeded();
+            EnsureLayout();
+        }
+
+        /// <summary>The row or cell at the point (client coordinates), or null.</summary>
+        public Renderable GetRenderableFromPoint(Point point)
+        {
+            EnsureLayout();
+            if (!ContentArea.Contains(point))
+                return null;
+            Row row = null;
+            if (point.Y < HeaderHeight)
+                row = _headerRow;
+            foreach (Row visibleRow in _visibleRows)
+                if (point.Y >= _rowBounds[visibleRow].Top && point.Y < _rowBounds[visibleRow].Bottom + CellHorizontalBorderHeight)
+                    row = visibleRow;
+            if (row == null)
+                return null;
+            Column column = GetColumnAt(point.X);
+            if (column == null)
+                return row;
+            if (row is HeaderRow)
+                return GetHeaderCell(column);
+            DataRow dataRow = row as DataRow;
+            return dataRow != null ? (Renderable)dataRow.Cells[column] ?? row : row;
+        }
+
+        private Column GetColumnAt(int x)
+        {
+            foreach (Column column in VisibleColumns())
+                if (x >= column.Left - HorizontalOffset && x < column.Left - HorizontalOffset + column.ActualWidth)
+                    return column;
+            return null;
+        }
+
+        private Cell GetHeaderCell(Column column)
+        {
+            Cell cell;
+            if (!_headerCells.TryGetValue(column, out cell))
+            {
+                cell = new ColumnHeaderCell { Row = _headerRow, Column = column };
+                _headerCells[column] = cell;
+            }
+            return cell;
+        }
+
+        // ---------------------------------------------------------------- focus and selection
+
+        internal bool IsSelected(Row row)
+        {
+            return _selectedRows.Contains(row);
+        }
+
+        private void SetFocus(Row row, Column column)
+        {
+            _focusedRow = row;
+            _focusedColumn = column;
+            if (row != null)
+                EnsureVisibleVertically(row.Index);
+            Invalidate();
+        }
+
+        /// <summary>Selects only the focused row.</summary>
+        public void ResetSelectionToFocus()
+        {
+            _selectedRows.Clear();
+            if (_focusedRow != null)
+                _selectedRows.Add(_focusedRow);
+            Invalidate();
+            OnSelectionChanged(EventArgs.Empty);
+        }
+
+        /// <summary>Focuses the row at the index the way a click or a key does.</summary>
+        private void MoveFocus(int index, Column column, Keys modifiers)
+        {
+            int count = DisplayRowCount;
+            if (count == 0)
+                return;
+            Row row = GetDisplayRow(Math.Max(0, Math.Min(index, count - 1)));
+            SetFocus(row, column ?? _focusedColumn);
+            if (MultipleSelection && (modifiers & Keys.Shift) != 0 && _selectionAnchor != null)
+            {
+                _selectedRows.Clear();
+                int from = Math.Min(_selectionAnchor.Index, row.Index), to = Math.Max(_selectionAnchor.Index, row.Index);
+                for (int i = from; i <= to; i++)
+                    _selectedRows.Add(GetDisplayRow(i));
+            }
+            else if (MultipleSelection && (modifiers & Keys.Control) != 0)
+            {
+                if (!_selectedRows.Remove(row))
+                    _selectedRows.Add(row);
+                _selectionAnchor = row;
+            }
+            else
+            {
+                _selectedRows.Clear();
+                _selectedRows.Add(row);
+                _selectionAnchor = row;
+            }
+            Invalidate();
+            OnSelectionChanged(EventArgs.Empty);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right)
+            {
+                Renderable hit = GetRenderableFromPoint(e.Location);
+                Row row = hit is Cell ? ((Cell)hit).Row : hit as Row;
+                if (row != null && !(row is HeaderRow) && (e.Button == MouseButtons.Left || !IsSelected(row)))
+                    MoveFocus(row.Index, hit is Cell ? ((Cell)hit).Column : null, ModifierKeys);
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            if (_verticalScrollBar.Visible)
+            {
+                int value = _verticalScrollBar.Value - Math.Sign(e.Delta) * 3;
+                _verticalScrollBar.Value = Math.Max(0, Math.Min(value, _verticalScrollBar.Maximum - _verticalScrollBar.LargeChange + 1));
+            }
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            switch (keyData & Keys.KeyCode)
+            {
+                case Keys.Up:
+                case Keys.Down:
+                case Keys.Left:
+                case Keys.Right:
+                case Keys.PageUp:
+                case Keys.PageDown:
+                case Keys.Home:
+                case Keys.End:
+                    return true;
+            }
+            return base.IsInputKey(keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled)
+                return;
+            int focused = FocusedRowIndex;
+            int page = Math.Max(1, VisibleItemCount - 1);
+            switch (e.KeyCode)
+            {
+                case Keys.Up: MoveFocus(focused - 1, null, e.Modifiers); break;
+                case Keys.Down: MoveFocus(focused + 1, null, e.Modifiers); break;
+                case Keys.PageUp: MoveFocus(focused - page, null, e.Modifiers); break;
+                case Keys.PageDown: MoveFocus(focused + page, null, e.Modifiers); break;
+                case Keys.Home: MoveFocus(0, null, e.Modifiers); break;
+                case Keys.End: MoveFocus(DisplayRowCount - 1, null, e.Modifiers); break;
+                case Keys.Left:
+                case Keys.Right:
+                    List<Column> columns = VisibleColumns();
+                    int column = Math.Max(0, columns.IndexOf(_focusedColumn) + (e.KeyCode == Keys.Left ? -1 : 1));
+                    if (columns.Count > 0)
+                        SetFocus(_focusedRow, columns[Math.Min(column, columns.Count - 1)]);
+                    break;
+                case Keys.A:
+                    if (e.Control && MultipleSelection)
+                    {
+                        for (int i = 0; i < DisplayRowCount; i++)
+                            _selectedRows.Add(GetDisplayRow(i));
+                        Invalidate();
+                        OnSelectionChanged(EventArgs.Empty);
+                    }
+                    return;
+                default:
+                    return;
+            }
+            e.Handled = true;
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            Invalidate();
+        }
+
+        protected override void OnLostFocus(EventArgs e)
+        {
+            base.OnLostFocus(e);
+            Invalidate();
+        }
+
+        // ---------------------------------------------------------------- painting
+
+        internal static void DrawText(Graphics graphics, string text, Font font, Color color, Rectangle bounds,
+            ContentAlignment alignment, StringTrimming trimming)
+        {
+            using (var format = new StringFormat(StringFormatFlags.NoWrap))
+            using (var brush = new SolidBrush(color))
+            {
+                format.Trimming = trimming;
+                int value = (int)alignment;
+                format.Alignment = (value & 0x111) != 0 ? StringAlignment.Near : (value & 0x222) != 0 ? StringAlignment.Center : StringAlignment.Far;
+                format.LineAlignment = value < 0x10 ? StringAlignment.Near : value < 0x100 ? StringAlignment.Center : StringAlignment.Far;
+                graphics.DrawString(text, font, brush, bounds, format);
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            EnsureLayout();
+            Graphics graphics = e.Graphics;
+            Rectangle area = ContentArea;
+            graphics.SetClip(area);
+            List<Column> columns = VisibleColumns();
+            if (HeaderVisible)
+                PaintHeader(graphics, columns);
+            foreach (Row row in _visibleRows)
+                PaintRow(graphics, row, columns);
+            graphics.ResetClip();
+            base.OnPaint(e);
+        }
+
+        private void PaintHeader(Graphics graphics, List<Column> columns)
+        {
+            Rectangle bounds = _headerRow.Bounds;
+            graphics.FillRectangle(SystemBrushes.Control, bounds);
+            foreach (Column column in columns)
+            {
+                Cell cell = GetHeaderCell(column);
+                Rectangle cellBounds = cell.Bounds;
+                var style = (TextCellStyle)GetPaintStyle(cell);
+                ControlPaint.DrawBorder3D(graphics, cellBounds, Border3DStyle.Etched, Border3DSide.Right | Border3DSide.Bottom);
+                Color color = style.TextColor.IsEmpty ? SystemColors.ControlText : style.TextColor;
+                DrawText(graphics, column.HeaderText ?? "", style.TextFont ?? Font, color, cell.ContentRectangle,
+                    style.TextAlignment, style.TextTrimming);
+            }
+        }
+
+        private void PaintRow(Graphics graphics, Row row, List<Column> columns)
+        {
+            bool selected = IsSelected(row) && (Focused || ShowSelectionAlways);
+            DataRow dataRow = row as DataRow;
+            foreach (Column column in columns)
+            {
+                Cell cell = dataRow != null ? dataRow.Cells[column] : null;
+                if (cell == null)
+                    continue;
+                CellStyle style = GetPaintStyle(cell);
+                Color background = style.BackgroundColor.IsEmpty ? BackColor : style.BackgroundColor;
+                Color text = style is TextCellStyle && !((TextCellStyle)style).TextColor.IsEmpty ? ((TextCellStyle)style).TextColor : ForeColor;
+                if (selected && Focused)
+                {
+                    background = style.SelectedBackgroundColor.IsEmpty ? SystemColors.Highlight : style.SelectedBackgroundColor;
+                    text = style is TextCellStyle && !((TextCellStyle)style).SelectedTextColor.IsEmpty ? ((TextCellStyle)style).SelectedTextColor : SystemColors.HighlightText;
+                }
+                else if (selected)
+                {
+                    background = style.InactiveSelectedBackgroundColor.IsEmpty ? SystemColors.Control : style.InactiveSelectedBackgroundColor;
+                    if (style is TextCellStyle && !((TextCellStyle)style).InactiveSelectedTextColor.IsEmpty)
+                        text = ((TextCellStyle)style).InactiveSelectedTextColor;
+                }
+                Rectangle bounds = cell.Bounds;
+                using (var brush = new SolidBrush(background))
+                    graphics.FillRectangle(brush, bounds);
+                cell.PaintContent(graphics, style, text);
+                if (CellVerticalBorderWidth > 0)
+                    graphics.FillRectangle(SystemBrushes.ControlLight, bounds.Right - CellVerticalBorderWidth, bounds.Top, CellVerticalBorderWidth, bounds.Height);
+            }
+            Rectangle rowBounds = row.Bounds;
+            if (CellHorizontalBorderHeight > 0)
+                graphics.FillRectangle(SystemBrushes.ControlLight, rowBounds.Left, rowBounds.Bottom, rowBounds.Width, CellHorizontalBorderHeight);
+            if (row == _focusedRow && Focused && ShowFocusRectangle)
+            {
+                Rectangle focus = FullRowFocus || _focusedColumn == null || dataRow == null ? rowBounds : dataRow.Cells[_focusedColumn].Bounds;
+                ControlPaint.DrawFocusRectangle(graphics, focus);
+            }
+        }
+    }
+}
