@@ -152,6 +152,25 @@ namespace Elegant.Grid.Samples.PuzzleGame
                 Point coordinates = (Point)shuffledCoordinatesList[i];
                 this._Pieces[coordinates.Y][coordinates.X] = (PuzzlePiece)piecesArrayList[i];
             }
+
+            // With the gap in the corner, only an even permutation of the 15 tiles can be solved, so an
+            // odd one is made even by swapping the first two tiles.
+            int inversions = 0;
+            for (int i = 0; i < 15; i++)
+            {
+                for (int j = i + 1; j < 15; j++)
+                {
+                    Point first = this._Pieces[i / 4][i % 4].SolvedCoordinate, second = this._Pieces[j / 4][j % 4].SolvedCoordinate;
+                    inversions += (first.Y * 4 + first.X > second.Y * 4 + second.X) ? 1 : 0;
+                }
+            }
+
+            if (inversions % 2 == 1)
+            {
+                PuzzlePiece firstPiece = this._Pieces[0][0];
+                this._Pieces[0][0] = this._Pieces[0][1];
+                this._Pieces[0][1] = firstPiece;
+            }
         }
 
         /// <summary>

@@ -107,6 +107,21 @@ namespace Elegant.Ui.Grid
         }
 
         /// <summary>Measures the content; the grid makes each row as high as its highest cell.</summary>
+        internal Size Measure(Graphics graphics, CellStyle style)
+        {
+            ICellContentViewer viewer = GridControl.GetContentViewer(style);
+            return viewer != null ? viewer.Measure(this, graphics) : MeasureContent(graphics, style);
+        }
+
+        internal void Paint(Graphics graphics, CellStyle style, Color textColor)
+        {
+            ICellContentViewer viewer = GridControl.GetContentViewer(style);
+            if (viewer != null)
+                viewer.Paint(this, graphics);
+            else
+                PaintContent(graphics, style, textColor);
+        }
+
         protected internal virtual Size MeasureContent(Graphics graphics, CellStyle style)
         {
             Font font = ((TextCellStyle)style).TextFont ?? GridControl.Font;

@@ -53,6 +53,9 @@ namespace Elegant.Ui.Grid
         public Color BackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
         public Color SelectedBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
         public Color InactiveSelectedBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
+
+        /// <summary>An ICellContentViewer type: the grid creates one and lets it measure and paint the cell.</summary>
+        public Type CustomContentViewerType { get { return Get<Type>(null); } set { Set(value); } }
     }
 
     public class TextCellStyle : CellStyle

@@ -60,6 +60,7 @@ namespace Elegant.Ui.Grid
         private int _cellVerticalBorderWidth = 1;
         private int _cellHorizontalBorderHeight = 1;
         private ColumnAutoSizeMode _columnsAutoSizeMode;
+        private readonly Dictionary<Type, ICellContentViewer> _contentViewers = new Dictionary<Type, ICellContentViewer>();
 
         protected GridControlBase()
         {
@@ -113,6 +114,8 @@ namespace Elegant.Ui.Grid
             set { _cellHorizontalBorderHeight = value; LayoutNeeded(); }
         }
 
+        public Color CellVerticalBorderColor { get; set; } = SystemColors.ControlLight;
+        public Color CellHorizontalBorderColor { get; set; } = SystemColors.ControlLight;
         public bool MultipleSelection { get; set; }
         public bool FullRowFocus { get; set; }
         public bool ShowFocusRectangle { get; set; }
@@ -122,6 +125,7 @@ namespace Elegant.Ui.Grid
         public bool AllowColumnSorting { get; set; }
         public bool DockRepositionExpected { get; set; }
         public Color GroupByBoxInfoTextColor { get; set; }
+        public Font GroupByBoxInfoTextFont { get; set; }
         public string HeaderLeftHoveredCustomGlyphName { get; set; }
         public string HeaderLeftNormalCustomGlyphName { get; set; }
         public string HeaderRightHoveredCustomGlyphName { get; set; }
@@ -339,6 +343,18 @@ namespace Elegant.Ui.Grid
             return e.Style;
         }
 
+        /// <summary>The content viewer the style names, one instance per viewer type.</summary>
+        internal ICellContentViewer GetContentViewer(CellStyle style)
+        {
+            Type type = style.CustomContentViewerType;
+            if (type == null)
+                return null;
+            ICellContentViewer viewer;
+            if (!_contentViewers.TryGetValue(type, out viewer))
+                _contentViewers[type] = viewer = (ICellContentViewer)Activator.CreateInstance(type);
+            return viewer;
+        }
+
         protected virtual void OnModifyCellDisplayValue(CellDataEventArgs e)
         {
             if (ModifyCellDisplayValue != null)
@@ -454,7 +470,7 @@ namespace Elegant.Ui.Grid
             {
                 Cell cell = dataRow.Cells[column];
                 if (cell != null)
-                    height = Math.Max(height, cell.MeasureContent(MeasuringGraphics, GetPaintStyle(cell)).Height);
+                    height = Math.Max(height, cell.Measure(MeasuringGraphics, GetPaintStyle(cell)).Height);
             }
             return height;
         }
@@ -855,13 +871,15 @@ namespace Elegant.Ui.Grid
                 Rectangle bounds = cell.Bounds;
                 using (var brush = new SolidBrush(background))
                     graphics.FillRectangle(brush, bounds);
-                cell.PaintContent(graphics, style, text);
+                cell.Paint(graphics, style, text);
                 if (CellVerticalBorderWidth > 0)
-                    graphics.FillRectangle(SystemBrushes.ControlLight, bounds.Right - CellVerticalBorderWidth, bounds.Top, CellVerticalBorderWidth, bounds.Height);
+                    using (var border = new SolidBrush(CellVerticalBorderColor))
+                        graphics.FillRectangle(border, bounds.Right - CellVerticalBorderWidth, bounds.Top, CellVerticalBorderWidth, bounds.Height);
             }
             Rectangle rowBounds = row.Bounds;
             if (CellHorizontalBorderHeight > 0)
-                graphics.FillRectangle(SystemBrushes.ControlLight, rowBounds.Left, rowBounds.Bottom, rowBounds.Width, CellHorizontalBorderHeight);
+                using (var border = new SolidBrush(CellHorizontalBorderColor))
+                    graphics.FillRectangle(border, rowBounds.Left, rowBounds.Bottom, rowBounds.Width, CellHorizontalBorderHeight);
             if (row == _focusedRow && Focused && ShowFocusRectangle)
             {
                 Rectangle focus = FullRowFocus || _focusedColumn == null || dataRow == null ? rowBounds : dataRow.Cells[_focusedColumn].Bounds;

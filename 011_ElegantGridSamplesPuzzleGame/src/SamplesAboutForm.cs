@@ -1,4 +1,4 @@
-namespace Elegant.Grid.Samples.PuzzleGame
+namespace Elegant.Grid.Samples
 {
    using System;
    using System.Drawing;
@@ -7,9 +7,9 @@ namespace Elegant.Grid.Samples.PuzzleGame
    using System.Windows.Forms;
 
    /// <summary>
-   /// Represents the Puzzle Game sample application "About" dialog.
+   /// Represents the "About" dialog of the sample applications.
    /// </summary>
-   public class AboutForm : System.Windows.Forms.Form
+   public class SamplesAboutForm : System.Windows.Forms.Form
    {
       private System.Windows.Forms.Button CloseButton;
       private System.Windows.Forms.Label ComponentNameLabel;
@@ -27,9 +27,9 @@ namespace Elegant.Grid.Samples.PuzzleGame
       private Label label1;
 
       /// <summary>
-      /// Initializes new instance of the <see cref="AboutForm"/> class.
+      /// Initializes new instance of the <see cref="SamplesAboutForm"/> class.
       /// </summary>
-      public AboutForm( string sampleName , string componentName )
+      public SamplesAboutForm( string sampleName , string componentName )
       {
          InitializeComponent();
          // Runs after InitializeComponent so it replaces the designer title; the caption reads
@@ -56,7 +56,7 @@ namespace Elegant.Grid.Samples.PuzzleGame
       /// </summary>
 		private void InitializeComponent()
 		{
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AboutForm));
+			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(SamplesAboutForm));
 			this.CloseButton = new System.Windows.Forms.Button();
 			this.ComponentNameLabel = new System.Windows.Forms.Label();
 			this.CopyrightLabel = new System.Windows.Forms.Label();
@@ -180,13 +180,29 @@ namespace Elegant.Grid.Samples.PuzzleGame
       {
          // The link text itself is handed to the shell, so editing the label's Text changes where
          // the link leads.
-         Process.Start( ( (LinkLabel)sender ).Text );
+         OpenLink( ( (LinkLabel)sender ).Text );
       }
 
       private void EMailLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
       {
          // The "mailto:" prefix makes the shell open the default mail client for the address.
-         Process.Start( "mailto:" + ( (LinkLabel)sender ).Text );
+         OpenLink( "mailto:" + ( (LinkLabel)sender ).Text );
+      }
+
+      /// <summary>
+      /// Hands the link to the system's handler. Where none can be started, a message says so and
+      /// the program goes on.
+      /// </summary>
+      private void OpenLink( string target )
+      {
+         try
+         {
+            Process.Start( target );
+         }
+         catch ( Win32Exception exception )
+         {
+            MessageBox.Show( this, exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning );
+         }
       }
    }
 }
