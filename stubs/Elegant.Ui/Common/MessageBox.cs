@@ -36,6 +36,11 @@ namespace Elegant.Ui
             return System.Windows.Forms.MessageBox.Show(owner, text);
         }
 
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return Show(null, text, caption, buttons, icon);
+        }
+
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return Show(owner, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);

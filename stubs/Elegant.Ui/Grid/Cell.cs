@@ -1,6 +1,8 @@
 // Stand-in for the control library's grid (Elegant.Ui.Grid): cells. Plain but working; see stubs/Elegant.Ui/README.md.
 using System;
+using System.Collections;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace Elegant.Ui.Grid
 {
@@ -100,6 +102,44 @@ namespace Elegant.Ui.Grid
             }
         }
 
+        /// <summary>Whether the cell's editor is open.</summary>
+        public bool Editing
+        {
+            get { return GridControl != null && GridControl.EditingCell == this; }
+        }
+
+        /// <summary>Opens an editor fitting the cell over it, unless its style forbids editing.</summary>
+        public void StartEdit()
+        {
+            GridControl.StartEdit(this);
+        }
+
+        /// <summary>Writes the editor's value to the data and closes the editor.</summary>
+        public void CommitEdit()
+        {
+            if (Editing)
+                GridControl.CommitEdit();
+        }
+
+        public void CancelEdit()
+        {
+            if (Editing)
+                GridControl.CancelEdit();
+        }
+
+        /// <summary>The WinForms control that edits this cell, holding its value.</summary>
+        protected internal virtual Control CreateEditor(CellStyle style)
+        {
+            object value = DisplayValue;
+            return new TextBox { Text = value == null ? "" : value.ToString(), BorderStyle = BorderStyle.FixedSingle };
+        }
+
+        /// <summary>Takes the edited value from the editor into the cell.</summary>
+        protected internal virtual void CommitEditor(Control editor)
+        {
+            DisplayValue = editor.Text;
+        }
+
         public void Invalidate()
         {
             if (GridControl != null && Row.GridControl != null)
@@ -128,17 +168,116 @@ namespace Elegant.Ui.Grid
             return new Size(0, font.Height + 8);
         }
 
+        /// <summary>The text the cell shows.</summary>
+        protected virtual string FormatDisplayValue(object value, CellStyle style)
+        {
+            return value == null ? "" : value.ToString();
+        }
+
         protected internal virtual void PaintContent(Graphics graphics, CellStyle style, Color textColor)
         {
             TextCellStyle textStyle = (TextCellStyle)style;
-            object value = DisplayValue;
-            GridControlBase.DrawText(graphics, value == null ? "" : value.ToString(), textStyle.TextFont ?? GridControl.Font,
-                textColor, ContentRectangle, textStyle.TextAlignment, textStyle.TextTrimming);
+            Rectangle content = PaintImages(graphics, style, ContentRectangle);
+            GridControlBase.DrawText(graphics, FormatDisplayValue(DisplayValue, style), textStyle.TextFont ?? GridControl.Font,
+                textColor, content, textStyle.TextAlignment, textStyle.TextTrimming);
+        }
+
+        /// <summary>Draws the style's left and right icons from the grid's ImageList; returns the room left between them.</summary>
+        protected Rectangle PaintImages(Graphics graphics, CellStyle style, Rectangle content)
+        {
+            ImageList images = GridControl.ImageList;
+            if (images == null)
+                return content;
+            if (style.LeftImageIndex >= 0 && style.LeftImageIndex < images.Images.Count)
+            {
+                Size size = images.ImageSize;
+                graphics.DrawImage(images.Images[style.LeftImageIndex], content.Left, content.Top + (content.Height - size.Height) / 2, size.Width, size.Height);
+                content = Rectangle.FromLTRB(content.Left + size.Width + 3, content.Top, content.Right, content.Bottom);
+            }
+            if (style.RightImageIndex >= 0 && style.RightImageIndex < images.Images.Count)
+            {
+                Size size = images.ImageSize;
+                graphics.DrawImage(images.Images[style.RightImageIndex], content.Right - size.Width, content.Top + (content.Height - size.Height) / 2, size.Width, size.Height);
+                content = Rectangle.FromLTRB(content.Left, content.Top, content.Right - size.Width - 3, content.Bottom);
+            }
+            return content;
         }
     }
 
     public class TextCell : Cell
     {
+    }
+
+    /// <summary>A number, edited with an up-down box within the style's Minimum and Maximum.</summary>
+    public class NumericCell : Cell
+    {
+        public new NumericCellStyle Style
+        {
+            get { return (NumericCellStyle)base.Style; }
+        }
+
+        protected internal override Type StyleType
+        {
+            get { return typeof(NumericCellStyle); }
+        }
+
+        protected internal override Control CreateEditor(CellStyle style)
+        {
+            var numericStyle = (NumericCellStyle)style;
+            var editor = new NumericUpDown { Minimum = numericStyle.Minimum, Maximum = numericStyle.Maximum };
+            object value = DataValue;
+            if (value != null && value != DBNull.Value)
+                editor.Value = Math.Max(editor.Minimum, Math.Min(editor.Maximum, Convert.ToDecimal(value)));
+            return editor;
+        }
+
+        protected internal override void CommitEditor(Control editor)
+        {
+            DataValue = ((NumericUpDown)editor).Value;
+        }
+    }
+
+    /// <summary>A value chosen from a list: the column's lookup list (shown by its display member) or the values of an enum.</summary>
+    public class ComboBoxCell : Cell
+    {
+        protected internal override Type StyleType
+        {
+            get { return typeof(ComboBoxCellStyle); }
+        }
+
+        protected internal override Control CreateEditor(CellStyle style)
+        {
+            var editor = new ComboBox();
+            editor.DropDownStyle = ((ComboBoxCellStyle)style).DropDownStyle == ComboBoxStyle.DropDownList
+                ? System.Windows.Forms.ComboBoxStyle.DropDownList : System.Windows.Forms.ComboBoxStyle.DropDown;
+            object value = DataValue;
+            if (Column.MappingDataSource != null)
+            {
+                foreach (object item in (IList)ListBindingHelper.GetList(Column.MappingDataSource, ""))
+                    editor.Items.Add(GridControlBase.GetMember(item, Column.MappingDisplayDataMember));
+                editor.SelectedItem = DisplayValue;
+            }
+            else if (value is Enum)
+            {
+                foreach (object item in Enum.GetValues(value.GetType()))
+                    editor.Items.Add(item);
+                editor.SelectedItem = value;
+            }
+            else
+            {
+                editor.Text = value == null ? "" : value.ToString();
+            }
+            return editor;
+        }
+
+        protected internal override void CommitEditor(Control editor)
+        {
+            var comboBox = (ComboBox)editor;
+            if (DataValue is Enum)
+                DataValue = comboBox.SelectedItem;
+            else
+                DisplayValue = comboBox.SelectedItem ?? comboBox.Text;
+        }
     }
 
     /// <summary>A column's header, painted in the header row.</summary>

@@ -54,6 +54,10 @@ namespace Elegant.Ui.Grid
         public Color SelectedBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
         public Color InactiveSelectedBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
 
+        /// <summary>Index into the grid's ImageList of the icon drawn at the cell's left or right, or -1.</summary>
+        public int LeftImageIndex { get { return Get(-1); } set { Set(value); } }
+        public int RightImageIndex { get { return Get(-1); } set { Set(value); } }
+
         /// <summary>An ICellContentViewer type: the grid creates one and lets it measure and paint the cell.</summary>
         public Type CustomContentViewerType { get { return Get<Type>(null); } set { Set(value); } }
     }
@@ -70,6 +74,29 @@ namespace Elegant.Ui.Grid
 
     public class ColumnHeaderCellStyle : TextCellStyle
     {
+    }
+
+    public enum ComboBoxStyle
+    {
+        DropDown,
+        DropDownList,
+    }
+
+    public class ComboBoxCellStyle : TextCellStyle
+    {
+        public ComboBoxStyle DropDownStyle { get { return Get(ComboBoxStyle.DropDownList); } set { Set(value); } }
+    }
+
+    public class NumericCellStyle : TextCellStyle
+    {
+        public decimal Minimum { get { return Get(0m); } set { Set(value); } }
+        public decimal Maximum { get { return Get(100m); } set { Set(value); } }
+    }
+
+    public class GroupRowCellStyle : TextCellStyle
+    {
+        public bool AllowExpandOrCollapse { get { return Get(true); } set { Set(value); } }
+        public bool ExpandButtonVisible { get { return Get(true); } set { Set(value); } }
     }
 
     /// <summary>The styles of a grid, column or cell, at most one of each type.</summary>

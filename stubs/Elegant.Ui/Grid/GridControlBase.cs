@@ -11,6 +11,17 @@ namespace Elegant.Ui.Grid
 {
     public delegate void CellDataEventHandler(object sender, CellDataEventArgs e);
     public delegate void ModifyCellStyleEventHandler(object sender, ModifyCellStyleEventArgs e);
+    public delegate void CellEventHandler(object sender, CellEventArgs e);
+
+    public class CellEventArgs : EventArgs
+    {
+        internal CellEventArgs(Cell cell)
+        {
+            Cell = cell;
+        }
+
+        public Cell Cell { get; private set; }
+    }
 
     public class CellDataEventArgs : EventArgs
     {
@@ -61,6 +72,8 @@ namespace Elegant.Ui.Grid
         private int _cellHorizontalBorderHeight = 1;
         private ColumnAutoSizeMode _columnsAutoSizeMode;
         private readonly Dictionary<Type, ICellContentViewer> _contentViewers = new Dictionary<Type, ICellContentViewer>();
+        private Cell _editingCell;
+        private Control _editor;
 
         protected GridControlBase()
         {
@@ -84,6 +97,8 @@ namespace Elegant.Ui.Grid
         }
 
         public event EventHandler SelectionChanged;
+        public event EventHandler FocusedRowIndexChanged;
+        public event CellEventHandler CellEditCommitted;
         public event CellDataEventHandler ModifyCellDisplayValue;
         public event ModifyCellStyleEventHandler ModifyCellStyle;
 
@@ -117,12 +132,27 @@ namespace Elegant.Ui.Grid
         public Color CellVerticalBorderColor { get; set; } = SystemColors.ControlLight;
         public Color CellHorizontalBorderColor { get; set; } = SystemColors.ControlLight;
         public bool MultipleSelection { get; set; }
+
+        /// <summary>Icons for the cells' LeftImageIndex and RightImageIndex.</summary>
+        public ImageList ImageList { get; set; }
+
+        /// <summary>Shows the strip above the header that names the grouping.</summary>
+        public bool GroupByBoxVisible
+        {
+            get { return _groupByBoxVisible; }
+            set { _groupByBoxVisible = value; LayoutNeeded(); }
+        }
+        private bool _groupByBoxVisible;
         public bool FullRowFocus { get; set; }
         public bool ShowFocusRectangle { get; set; }
         public bool ShowSelectionAlways { get; set; }
 
         // Settings of the designer that this stand-in keeps but does not act on.
         public bool AllowColumnSorting { get; set; }
+        public bool AutoHideVerticalScrollBar { get; set; }
+        public bool HorizontalScrollingEnabled { get; set; }
+        public bool ShowSelectionOnFocusedCells { get; set; }
+        public bool UseTabToTraverseCells { get; set; }
         public bool DockRepositionExpected { get; set; }
         public Color GroupByBoxInfoTextColor { get; set; }
         public Font GroupByBoxInfoTextFont { get; set; }
@@ -213,6 +243,7 @@ namespace Elegant.Ui.Grid
                     selected.Add(newRow);
             }
             bool selectionChanged = selected.Count != _selectedRows.Count;
+            bool focusChanged = focused != _focusedRow;
             _selectedRows.Clear();
             _selectedRows.UnionWith(selected);
             _focusedRow = focused;
@@ -221,6 +252,8 @@ namespace Elegant.Ui.Grid
             LayoutNeeded();
             if (selectionChanged)
                 OnSelectionChanged(EventArgs.Empty);
+            if (focusChanged)
+                OnFocusedRowIndexChanged(EventArgs.Empty);
         }
 
         // ---------------------------------------------------------------- values and styles
@@ -377,6 +410,18 @@ namespace Elegant.Ui.Grid
         {
         }
 
+        protected virtual void OnFocusedRowIndexChanged(EventArgs e)
+        {
+            if (FocusedRowIndexChanged != null)
+                FocusedRowIndexChanged(this, e);
+        }
+
+        protected virtual void OnCellEditCommitted(CellEventArgs e)
+        {
+            if (CellEditCommitted != null)
+                CellEditCommitted(this, e);
+        }
+
         // ---------------------------------------------------------------- updates
 
         public void BeginInit()
@@ -407,6 +452,12 @@ namespace Elegant.Ui.Grid
                 LayoutNeeded();
         }
 
+        /// <summary>Lays the rows out anew.</summary>
+        public void RelayoutRows()
+        {
+            LayoutNeeded();
+        }
+
         internal void OnColumnsChanged(bool cells)
         {
             _headerCells.Clear();
@@ -427,9 +478,15 @@ namespace Elegant.Ui.Grid
             get { return 0; }
         }
 
+        private int GroupByBoxHeight
+        {
+            get { return GroupByBoxVisible ? Font.Height * 2 + 10 : 0; }
+        }
+
+        /// <summary>The bottom of the header, where the rows begin.</summary>
         private int HeaderHeight
         {
-            get { return HeaderVisible ? Font.Height + 10 : 0; }
+            get { return GroupByBoxHeight + (HeaderVisible ? Font.Height + 10 : 0); }
         }
 
         private Rectangle ContentArea
@@ -540,7 +597,7 @@ namespace Elegant.Ui.Grid
         {
             EnsureLayout();
             if (row is HeaderRow)
-                return new Rectangle(0, 0, ContentArea.Width, HeaderHeight);
+                return new Rectangle(0, GroupByBoxHeight, ContentArea.Width, HeaderHeight - GroupByBoxHeight);
             Rectangle bounds;
             return _rowBounds.TryGetValue(row, out bounds) ? bounds : new Rectangle(0, -10000, 0, 0);
         }
@@ -616,6 +673,8 @@ namespace Elegant.Ui.Grid
             EnsureLayout();
             if (!ContentArea.Contains(point))
                 return null;
+            if (point.Y < GroupByBoxHeight)
+                return null;
             Row row = null;
             if (point.Y < HeaderHeight)
                 row = _headerRow;
@@ -661,11 +720,23 @@ namespace Elegant.Ui.Grid
 
         private void SetFocus(Row row, Column column)
         {
+            if (_editingCell != null && (_editingCell.Row != row || _editingCell.Column != column))
+                CommitEdit();
+            bool changed = row != _focusedRow;
             _focusedRow = row;
             _focusedColumn = column;
             if (row != null)
                 EnsureVisibleVertically(row.Index);
             Invalidate();
+            if (changed)
+                OnFocusedRowIndexChanged(EventArgs.Empty);
+        }
+
+        /// <summary>Focuses and selects the first row, or nothing when there are no rows.</summary>
+        public void ResetFocus()
+        {
+            SetFocus(DisplayRowCount > 0 ? GetDisplayRow(0) : null, FirstVisibleColumn());
+            ResetSelectionToFocus();
         }
 
         /// <summary>Selects only the focused row.</summary>
@@ -716,8 +787,12 @@ namespace Elegant.Ui.Grid
             {
                 Renderable hit = GetRenderableFromPoint(e.Location);
                 Row row = hit is Cell ? ((Cell)hit).Row : hit as Row;
+                // A click on the cell that already has the focus opens its editor.
+                bool focusedCellClicked = hit != null && hit == FocusedCell && e.Button == MouseButtons.Left && ModifierKeys == Keys.None;
                 if (row != null && !(row is HeaderRow) && (e.Button == MouseButtons.Left || !IsSelected(row)))
                     MoveFocus(row.Index, hit is Cell ? ((Cell)hit).Column : null, ModifierKeys);
+                if (focusedCellClicked)
+                    StartEdit((Cell)hit);
             }
             base.OnMouseDown(e);
         }
@@ -744,6 +819,7 @@ namespace Elegant.Ui.Grid
                 case Keys.PageDown:
                 case Keys.Home:
                 case Keys.End:
+                case Keys.Enter:
                     return true;
             }
             return base.IsInputKey(keyData);
@@ -770,6 +846,11 @@ namespace Elegant.Ui.Grid
                     int column = Math.Max(0, columns.IndexOf(_focusedColumn) + (e.KeyCode == Keys.Left ? -1 : 1));
                     if (columns.Count > 0)
                         SetFocus(_focusedRow, columns[Math.Min(column, columns.Count - 1)]);
+                    break;
+                case Keys.F2:
+                case Keys.Enter:
+                    if (FocusedCell != null)
+                        StartEdit(FocusedCell);
                     break;
                 case Keys.A:
                     if (e.Control && MultipleSelection)
@@ -798,6 +879,82 @@ namespace Elegant.Ui.Grid
             Invalidate();
         }
 
+        // ---------------------------------------------------------------- editing
+
+        internal Cell EditingCell
+        {
+            get { return _editingCell; }
+        }
+
+        internal void StartEdit(Cell cell)
+        {
+            if (_editingCell != null)
+                CommitEdit();
+            CellStyle style = GetPaintStyle(cell);
+            if (!style.AllowEdit)
+                return;
+            SetFocus(cell.Row, cell.Column);
+            EnsureLayout();
+            _editor = cell.CreateEditor(style);
+            _editingCell = cell;
+            _editor.Font = Font;
+            _editor.Bounds = cell.Bounds;
+            _editor.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode == Keys.Enter)
+                    CommitEdit();
+                else if (e.KeyCode == Keys.Escape)
+                    CancelEdit();
+            };
+            _editor.Leave += delegate { CommitEdit(); };
+            Controls.Add(_editor);
+            _editor.Focus();
+        }
+
+        internal void CommitEdit()
+        {
+            Cell cell = _editingCell;
+            Control editor = _editor;
+            if (cell == null || !EndEditing())
+                return;
+            try
+            {
+                cell.CommitEditor(editor);
+            }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is ArgumentException)
+            {
+                // A value the data cannot hold is dropped, as on cancel.
+                return;
+            }
+            finally
+            {
+                editor.Dispose();
+            }
+            OnCellEditCommitted(new CellEventArgs(cell));
+            Invalidate();
+        }
+
+        internal void CancelEdit()
+        {
+            Control editor = _editor;
+            if (EndEditing())
+                editor.Dispose();
+        }
+
+        private bool EndEditing()
+        {
+            if (_editingCell == null)
+                return false;
+            Control editor = _editor;
+            bool hadFocus = editor.Focused;
+            _editingCell = null;
+            _editor = null;
+            Controls.Remove(editor);
+            if (hadFocus)
+                Focus();
+            return true;
+        }
+
         // ---------------------------------------------------------------- painting
 
         internal static void DrawText(Graphics graphics, string text, Font font, Color color, Rectangle bounds,
@@ -821,12 +978,28 @@ namespace Elegant.Ui.Grid
             Rectangle area = ContentArea;
             graphics.SetClip(area);
             List<Column> columns = VisibleColumns();
+            if (GroupByBoxVisible)
+                PaintGroupByBox(graphics, new Rectangle(0, 0, area.Width, GroupByBoxHeight));
             if (HeaderVisible)
                 PaintHeader(graphics, columns);
             foreach (Row row in _visibleRows)
                 PaintRow(graphics, row, columns);
             graphics.ResetClip();
             base.OnPaint(e);
+        }
+
+        private void PaintGroupByBox(Graphics graphics, Rectangle bounds)
+        {
+            graphics.FillRectangle(SystemBrushes.ControlDark, bounds);
+            Color color = GroupByBoxInfoTextColor.IsEmpty ? SystemColors.ControlLightLight : GroupByBoxInfoTextColor;
+            bounds.Inflate(-6, 0);
+            DrawText(graphics, GroupByBoxInfoText, GroupByBoxInfoTextFont ?? Font, color, bounds, ContentAlignment.MiddleLeft, StringTrimming.EllipsisCharacter);
+        }
+
+        /// <summary>The text in the group-by box.</summary>
+        internal virtual string GroupByBoxInfoText
+        {
+            get { return "Drag a column header here to group by that column"; }
         }
 
         private void PaintHeader(Graphics graphics, List<Column> columns)

@@ -11,7 +11,7 @@ using System.ComponentModel;
 using AMS.Profile;
 
 using Elegant.Ui;
-using Elegant.Grid;
+using Elegant.Grid.Samples;
 using Elegant.Grid.Samples.BugTracker;
 
 namespace Elegant.Ui.Grid.Samples.BugTracker
@@ -103,6 +103,10 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 		/// </summary>
 		public MainForm()
 		{
+			// The layout profile is made first, as the old version does; the layout is restored
+			// once the controls exist and the data is read.
+			CreateUserLayoutPersistingProfile();
+
 			// DbConnection is created inside InitializeComponent, so the connection string can
 			// only be assigned after it.
 			InitializeComponent();
@@ -115,6 +119,8 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 			// This runs before Load binds the grid, so the module list is built but no bug filter
 			// is applied yet.
 			FillDataSetFromDb();
+
+			RestoreMainFrameUserLayout();
 		}
 
 		/// <summary>
@@ -952,7 +958,7 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 				return;
 
 			// No deletion while a cell editor is open.
-			if (BugRecordsGridControl.FocusedCell.Editing)
+			if (BugRecordsGridControl.FocusedCell != null && BugRecordsGridControl.FocusedCell.Editing)
 				return;
 
 			object[] selectedBugRecords = _SelectedBugRecordsCache;
@@ -1053,13 +1059,17 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 				addedBugModuleRow.Id	// ModuleId
 			);
 
-			// And start editing immediately
-			BugRecordsGridControl.FocusedCell.StartEdit();
+			// And start editing immediately; an empty (filtered) grid has no focused cell
+			if (BugRecordsGridControl.FocusedCell != null)
+				BugRecordsGridControl.FocusedCell.StartEdit();
 		}
 		
 		protected override void OnClosing( CancelEventArgs e ) 
 		{
-			// Pending changes are written on every close, before the base class raises Closing.
+			// The layout is read before the form is hidden, which would make the panes report
+			// Visible as false. Pending changes are written on every close, before the base class
+			// raises Closing.
+			PersistMainFrameUserLayout();
 			SaveDataSetToDb();
 
 			// Make the main form or any controls on it invisible before the form begins the closing process.

@@ -55,12 +55,12 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 			this.ModalButtonsPanel = new System.Windows.Forms.Panel();
 			this.RejectButton = new System.Windows.Forms.Button();
 			this.OkButton = new System.Windows.Forms.Button();
-			this.BugTypesGridControl = new Elegant.Ui.Grid.Samples.BugTracker.BoundGridControl();
+			this.BugTypesGridControl = new Elegant.Ui.Grid.BoundGridControl();
 			this.BugTypeDescriptionColumn = new Elegant.Ui.Grid.Column();
 			this.textCellStyle2 = new Elegant.Ui.Grid.TextCellStyle();
 			this.BugTypeDescriptionColumn = new Elegant.Ui.Grid.Column();
 			this.GridsImageList = new System.Windows.Forms.ImageList( this.components );
-			this.ModulesGridControl = new Elegant.Ui.Grid.Samples.BugTracker.BoundGridControl();
+			this.ModulesGridControl = new Elegant.Ui.Grid.BoundGridControl();
 			this.textCellStyle1 = new Elegant.Ui.Grid.TextCellStyle();
 			this.ModuleDescritpionColumn = new Elegant.Ui.Grid.Column();
 			this.TabControl = new System.Windows.Forms.TabControl();
