@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Elegant.Auxilary;
@@ -15,26 +16,33 @@ namespace VSToolboxInstaller.Tests
         static readonly Type Engine = typeof(ToolboxComponentInstallerEngine);
         static readonly string Installer = Engine.Assembly.Location;
 
-        // Runs the installer as its own process (it reads the process's command line), waits for a
-        // window with the given title, answers it with a key, and returns the exit code.
+        // Runs the installer as its own process (it reads the process's command line), waits for each
+        // window with the given title, answers it with a key and waits for it to go; returns the exit code.
         static int Run(string args, params string[] windowsAndKeys)
         {
             using (var installer = Process.Start(new ProcessStartInfo(Installer, args) { UseShellExecute = false }))
             {
                 for (int i = 0; i < windowsAndKeys.Length; i += 2)
-                    Assert.True(Xdotool("search --sync --onlyvisible --name \"" + windowsAndKeys[i] + "\" key --window %1 " + windowsAndKeys[i + 1]),
-                        "no window " + windowsAndKeys[i]);
+                {
+                    string search = "search --onlyvisible --name \"" + windowsAndKeys[i] + "\"";
+                    string window = Xdotool("search --sync --onlyvisible --name \"" + windowsAndKeys[i] + "\"").Split('\n')[0];
+                    Assert.True(window.Length > 0, "no window " + windowsAndKeys[i]);
+                    Xdotool("key --window " + window + " " + windowsAndKeys[i + 1]);
+                    for (int wait = 0; wait < 100 && Xdotool(search).Split('\n').Contains(window); wait++)
+                        System.Threading.Thread.Sleep(100);
+                }
                 Assert.True(installer.WaitForExit(20000), "the installer did not end");
                 return installer.ExitCode;
             }
         }
 
-        static bool Xdotool(string args)
+        static string Xdotool(string args)
         {
-            using (var xdotool = Process.Start(new ProcessStartInfo("timeout", "15 xdotool " + args) { UseShellExecute = false }))
+            using (var xdotool = Process.Start(new ProcessStartInfo("timeout", "15 xdotool " + args) { UseShellExecute = false, RedirectStandardOutput = true }))
             {
+                string output = xdotool.StandardOutput.ReadToEnd().Trim();
                 xdotool.WaitForExit();
-                return xdotool.ExitCode == 0;
+                return output;
             }
         }
 
