@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Elegant.Auxilary;
-using Elegant.Grid;
+using Elegant.Ui.Grid;
 using Elegant.Grid.Samples;
 using HundredMilesSoftware.UltraID3Lib;
 
@@ -44,14 +44,14 @@ namespace Elegant.Grid.Samples.MediaPlayer
 		private Panel panel2;
 		private System.Windows.Forms.Timer IdleHelperTimer;
 		private System.ComponentModel.IContainer components;
-		private Elegant.Grid.Column FileNameColumn;
-		private Elegant.Grid.TextCellStyle textCellStyle1;
+		private Elegant.Ui.Grid.Column FileNameColumn;
+		private Elegant.Ui.Grid.TextCellStyle textCellStyle1;
 		private static MediaPlayerForm _Instance;
 		private Elegant.Grid.Samples.MediaPlayer.PlaylistDataSet.PlaylistRow _CurrentTrack;
 		private Boolean _NowPlaying;
 		private Hashtable _Id3Table;
-		private Elegant.Grid.Column TrackDurationColumn;
-		private Elegant.Grid.TextCellStyle textCellStyle2;
+		private Elegant.Ui.Grid.Column TrackDurationColumn;
+		private Elegant.Ui.Grid.TextCellStyle textCellStyle2;
 		private Int32 _Id3LoaderPosition;
 
 		public static MediaPlayerForm Instance
@@ -135,11 +135,11 @@ namespace Elegant.Grid.Samples.MediaPlayer
 			this.NextButton = new Elegant.Auxilary.Button();
 			this.PreviousButton = new Elegant.Auxilary.Button();
 			this.RemoveSelectedFilesButton = new Elegant.Auxilary.Button();
-			this.PlaylistGridControl = new Elegant.Grid.BoundGridControl();
-			this.textCellStyle2 = new Elegant.Grid.TextCellStyle();
-			this.FileNameColumn = new Elegant.Grid.Column();
-			this.textCellStyle1 = new Elegant.Grid.TextCellStyle();
-			this.TrackDurationColumn = new Elegant.Grid.Column();
+			this.PlaylistGridControl = new Elegant.Ui.Grid.BoundGridControl();
+			this.textCellStyle2 = new Elegant.Ui.Grid.TextCellStyle();
+			this.FileNameColumn = new Elegant.Ui.Grid.Column();
+			this.textCellStyle1 = new Elegant.Ui.Grid.TextCellStyle();
+			this.TrackDurationColumn = new Elegant.Ui.Grid.Column();
 			this.IdleHelperTimer = new System.Windows.Forms.Timer( this.components );
 			( ( System.ComponentModel.ISupportInitialize ) ( this.PlaylistDataSet ) ).BeginInit();
 			this.panel1.SuspendLayout();
@@ -642,7 +642,7 @@ namespace Elegant.Grid.Samples.MediaPlayer
 
 		private void UpdateStatusLabel()
 		{
-			if ( CurrentTrack == null )
+			if ( CurrentTrack == null || !_NowPlaying )
 			{
 				StatusLabel.Text = "Ready";
 				return;
@@ -884,7 +884,7 @@ namespace Elegant.Grid.Samples.MediaPlayer
 			_Id3LoaderPosition = 0;
 		}
 
-		private void PlaylistGridControl_ModifyCellData(object sender, Elegant.Grid.CellDataEventArgs e)
+		private void PlaylistGridControl_ModifyCellData(object sender, Elegant.Ui.Grid.CellDataEventArgs e)
 		{
 			DataRow row = e.Cell.Row as DataRow;
 			if ( row != null )
@@ -931,7 +931,7 @@ namespace Elegant.Grid.Samples.MediaPlayer
 		/// The current track is drawn white in every selection and hover state so it stays
 		/// distinguishable from the lime rows.
 		/// </summary>
-		private void PlaylistGridControl_ModifyCellStyle(object sender, Elegant.Grid.ModifyCellStyleEventArgs e)
+		private void PlaylistGridControl_ModifyCellStyle(object sender, Elegant.Ui.Grid.ModifyCellStyleEventArgs e)
 		{
 			Object item = ( ( DataRow ) e.Cell.Row ).Data;
 			if ( (Object)CurrentTrack == (Object)( PlaylistDataSet.PlaylistRow ) ( ( System.Data.DataRowView ) item ).Row )

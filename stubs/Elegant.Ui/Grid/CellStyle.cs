@@ -53,6 +53,8 @@ namespace Elegant.Ui.Grid
         public Color BackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
         public Color SelectedBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
         public Color InactiveSelectedBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public Color HoveredBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public Color SelectedHoveredBackgroundColor { get { return Get(Color.Empty); } set { Set(value); } }
 
         /// <summary>Index into the grid's ImageList of the icon drawn at the cell's left or right, or -1.</summary>
         public int LeftImageIndex { get { return Get(-1); } set { Set(value); } }
@@ -69,6 +71,8 @@ namespace Elegant.Ui.Grid
         public Font TextFont { get { return Get<Font>(null); } set { Set(value); } }
         public Color SelectedTextColor { get { return Get(Color.Empty); } set { Set(value); } }
         public Color InactiveSelectedTextColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public Color HoveredTextColor { get { return Get(Color.Empty); } set { Set(value); } }
+        public Color SelectedHoveredTextColor { get { return Get(Color.Empty); } set { Set(value); } }
         public StringTrimming TextTrimming { get { return Get(StringTrimming.EllipsisCharacter); } set { Set(value); } }
     }
 

@@ -62,6 +62,7 @@ namespace Elegant.Ui.Grid
         private readonly HashSet<Row> _selectedRows = new HashSet<Row>();
         private readonly Dictionary<Column, Cell> _headerCells = new Dictionary<Column, Cell>();
         private Row _focusedRow;
+        private Row _hoveredRow;
         private Column _focusedColumn;
         private Row _selectionAnchor;
         private int _firstVisibleRowIndex;
@@ -98,6 +99,7 @@ namespace Elegant.Ui.Grid
 
         public event EventHandler SelectionChanged;
         public event EventHandler FocusedRowIndexChanged;
+        public event EventHandler VerticalScrollBarValueChanged;
         public event CellEventHandler CellEditCommitted;
         public event CellDataEventHandler ModifyCellDisplayValue;
         public event ModifyCellStyleEventHandler ModifyCellStyle;
@@ -149,6 +151,8 @@ namespace Elegant.Ui.Grid
 
         // Settings of the designer that this stand-in keeps but does not act on.
         public bool AllowColumnSorting { get; set; }
+        public BorderStyle BorderStyle { get; set; }
+        public List<Elegant.Auxilary.TextureGlyph> CustomGlyphs { get; } = new List<Elegant.Auxilary.TextureGlyph>();
         public bool AutoHideVerticalScrollBar { get; set; }
         public bool HorizontalScrollingEnabled { get; set; }
         public bool ShowSelectionOnFocusedCells { get; set; }
@@ -160,6 +164,11 @@ namespace Elegant.Ui.Grid
         public string HeaderLeftNormalCustomGlyphName { get; set; }
         public string HeaderRightHoveredCustomGlyphName { get; set; }
         public string HeaderRightNormalCustomGlyphName { get; set; }
+        public string VerticalScrollBarTrackDisabledCustomGlyphName { get; set; }
+        public string VerticalScrollBarTrackHoveredCustomGlyphName { get; set; }
+        public string VerticalScrollBarTrackNormalCustomGlyphName { get; set; }
+        public string VerticalScrollBarTrackPressedCustomGlyphName { get; set; }
+        public string VerticalScrollBarTrackScrollBarHoveredCustomGlyphName { get; set; }
         public bool HorizontalScrollBarEnabled { get; set; }
         public bool HorizontalScrollBarVisible { get; set; }
         public int HorizontalScrollBarHeight { get; set; }
@@ -408,6 +417,8 @@ namespace Elegant.Ui.Grid
 
         protected virtual void OnVerticalScrollBarValueChanged(EventArgs e)
         {
+            if (VerticalScrollBarValueChanged != null)
+                VerticalScrollBarValueChanged(this, e);
         }
 
         protected virtual void OnFocusedRowIndexChanged(EventArgs e)
@@ -487,6 +498,13 @@ namespace Elegant.Ui.Grid
         private int HeaderHeight
         {
             get { return GroupByBoxHeight + (HeaderVisible ? Font.Height + 10 : 0); }
+        }
+
+        /// <summary>The area the header and rows are drawn in: the client area less the scroll bar.</summary>
+        [Browsable(false)]
+        public Rectangle RenderingRectangle
+        {
+            get { return ContentArea; }
         }
 
         private Rectangle ContentArea
@@ -797,6 +815,27 @@ namespace Elegant.Ui.Grid
             base.OnMouseDown(e);
         }
 
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            Renderable hit = GetRenderableFromPoint(e.Location);
+            SetHoveredRow(hit is Cell ? ((Cell)hit).Row : hit as Row);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            SetHoveredRow(null);
+        }
+
+        private void SetHoveredRow(Row row)
+        {
+            if (row == _hoveredRow)
+                return;
+            _hoveredRow = row;
+            Invalidate();
+        }
+
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
@@ -1030,7 +1069,18 @@ namespace Elegant.Ui.Grid
                 CellStyle style = GetPaintStyle(cell);
                 Color background = style.BackgroundColor.IsEmpty ? BackColor : style.BackgroundColor;
                 Color text = style is TextCellStyle && !((TextCellStyle)style).TextColor.IsEmpty ? ((TextCellStyle)style).TextColor : ForeColor;
-                if (selected && Focused)
+                bool hovered = row == _hoveredRow;
+                TextCellStyle textStyle = style as TextCellStyle;
+                if (hovered && !selected && !style.HoveredBackgroundColor.IsEmpty)
+                    background = style.HoveredBackgroundColor;
+                if (hovered && !selected && textStyle != null && !textStyle.HoveredTextColor.IsEmpty)
+                    text = textStyle.HoveredTextColor;
+                if (selected && hovered && Focused && !style.SelectedHoveredBackgroundColor.IsEmpty)
+                {
+                    background = style.SelectedHoveredBackgroundColor;
+                    text = textStyle != null && !textStyle.SelectedHoveredTextColor.IsEmpty ? textStyle.SelectedHoveredTextColor : SystemColors.HighlightText;
+                }
+                else if (selected && Focused)
                 {
                     background = style.SelectedBackgroundColor.IsEmpty ? SystemColors.Highlight : style.SelectedBackgroundColor;
                     text = style is TextCellStyle && !((TextCellStyle)style).SelectedTextColor.IsEmpty ? ((TextCellStyle)style).SelectedTextColor : SystemColors.HighlightText;
