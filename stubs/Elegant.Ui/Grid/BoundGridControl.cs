@@ -13,6 +13,7 @@ namespace Elegant.Ui.Grid
     /// Shows one row per item of its data source: a DataSet with a table name, a DataTable, a DataView,
     /// an IList or an array. The rows follow the list's changes unless binding is suspended.
     /// </summary>
+    [Designer("Elegant.Ui.Grid.Design.BoundGridControlDesigner, Elegant.Ui.Grid.Design")]
     public class BoundGridControl : GridControlBase
     {
         private object _dataSource;
@@ -45,6 +46,13 @@ namespace Elegant.Ui.Grid
             if (list != null)
                 list.ListChanged += OnListChanged;
             RebuildRows();
+        }
+
+        /// <summary>The binding of this grid, as the designer reads it.</summary>
+        [Browsable(false)]
+        public BoundGridControl DataBindingManager
+        {
+            get { return this; }
         }
 
         /// <summary>The list the rows show: the very DataView, list or array that was bound.</summary>

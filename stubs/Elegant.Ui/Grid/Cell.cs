@@ -294,6 +294,21 @@ namespace Elegant.Ui.Grid
         /// <summary>The cell type that shows values of the given data type.</summary>
         public static Type GetCellTypeByDataType(Type dataType)
         {
+            switch (Type.GetTypeCode(Nullable.GetUnderlyingType(dataType) ?? dataType))
+            {
+                case TypeCode.Byte:
+                case TypeCode.SByte:
+                case TypeCode.Int16:
+                case TypeCode.UInt16:
+                case TypeCode.Int32:
+                case TypeCode.UInt32:
+                case TypeCode.Int64:
+                case TypeCode.UInt64:
+                case TypeCode.Single:
+                case TypeCode.Double:
+                case TypeCode.Decimal:
+                    return typeof(NumericCell);
+            }
             return typeof(TextCell);
         }
     }

@@ -51,6 +51,7 @@ namespace Elegant.Ui.Grid
         public CellStyle Style { get; private set; }
     }
 
+    [Designer("Elegant.Ui.Grid.Design.GridControlDesigner, Elegant.Ui.Grid.Design")]
     public abstract class GridControlBase : Control, ISupportInitialize
     {
         private static readonly Graphics MeasuringGraphics = Graphics.FromImage(new Bitmap(1, 1));
@@ -83,6 +84,8 @@ namespace Elegant.Ui.Grid
             BackColor = SystemColors.Window;
             Columns = new ColumnCollection(this);
             CellStyles = new CellStyleCollection(this);
+            SortRules = new SortRuleCollection(this);
+            CellButtonStyles = new CellButtonStyleCollection();
             _headerRow = new HeaderRow(this);
             _verticalScrollBar.Dock = DockStyle.Right;
             _verticalScrollBar.Visible = false;
@@ -104,8 +107,38 @@ namespace Elegant.Ui.Grid
         public event CellDataEventHandler ModifyCellDisplayValue;
         public event ModifyCellStyleEventHandler ModifyCellStyle;
 
+        [Editor("Elegant.Ui.Grid.Design.ColumnCollectionEditor, Elegant.Ui.Grid.Design", typeof(System.Drawing.Design.UITypeEditor))]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ColumnCollection Columns { get; private set; }
         public CellStyleCollection CellStyles { get; private set; }
+        public SortRuleCollection SortRules { get; private set; }
+        public CellButtonStyleCollection CellButtonStyles { get; private set; }
+
+        /// <summary>The parts of the grid a designer lets clicks through to.</summary>
+        [Browsable(false)]
+        public Row Header
+        {
+            get { return _headerRow; }
+        }
+
+        [Browsable(false)]
+        public GridControlPart VerticalScrollBar
+        {
+            get { return new GridControlPart(() => _verticalScrollBar.Visible ? _verticalScrollBar.Bounds : Rectangle.Empty); }
+        }
+
+        /// <summary>The grid scrolls vertically only, so it shows no horizontal scroll bar.</summary>
+        [Browsable(false)]
+        public GridControlPart HorizontalScrollBar
+        {
+            get { return new GridControlPart(() => Rectangle.Empty); }
+        }
+
+        [Browsable(false)]
+        public GridControlPart GroupByBoxControl
+        {
+            get { return new GridControlPart(() => new Rectangle(0, 0, ContentArea.Width, GroupByBoxHeight)); }
+        }
 
         public ColumnAutoSizeMode ColumnsAutoSizeMode
         {
@@ -465,6 +498,11 @@ namespace Elegant.Ui.Grid
 
         /// <summary>Lays the rows out anew.</summary>
         public void RelayoutRows()
+        {
+            LayoutNeeded();
+        }
+
+        internal virtual void OnSortRulesChanged()
         {
             LayoutNeeded();
         }

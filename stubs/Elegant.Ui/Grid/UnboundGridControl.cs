@@ -5,6 +5,7 @@ using System.ComponentModel;
 
 namespace Elegant.Ui.Grid
 {
+    [Designer("Elegant.Ui.Grid.Design.UnboundGridControlDesigner, Elegant.Ui.Grid.Design")]
     public class UnboundGridControl : GridControlBase
     {
         public UnboundGridControl()

@@ -20,6 +20,7 @@ namespace Elegant.Ui.Grid
         public object RowData { get; set; }
     }
 
+    [System.ComponentModel.Designer("Elegant.Ui.Grid.Design.VirtualGridControlDesigner, Elegant.Ui.Grid.Design")]
     public class VirtualGridControl : GridControlBase
     {
         private readonly Dictionary<int, DataRow> _rows = new Dictionary<int, DataRow>();
