@@ -1,5 +1,6 @@
 namespace System.Resources {
     using System.Reflection;
+    using Elegant.Ui;
 
     /// <summary>
     /// Because this type has the framework's full name, the generated resource class resolves to it
