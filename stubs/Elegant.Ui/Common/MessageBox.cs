@@ -31,6 +31,11 @@ namespace Elegant.Ui
 
     public static class MessageBox
     {
+        public static DialogResult Show(string text)
+        {
+            return System.Windows.Forms.MessageBox.Show(text);
+        }
+
         public static DialogResult Show(IWin32Window owner, string text)
         {
             return System.Windows.Forms.MessageBox.Show(owner, text);

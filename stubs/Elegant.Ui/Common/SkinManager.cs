@@ -19,3 +19,22 @@ namespace Elegant.Ui
         }
     }
 }
+
+namespace Elegant.Ui
+{
+    public enum DateTimePickerFormat
+    {
+        Long = 1,
+        Short = 2,
+        Time = 4,
+        Custom = 8,
+    }
+}
+
+namespace Elegant.Ui.Common.Drawing
+{
+    /// <summary>The library's drawing helpers; the built files import the namespace and call none of them.</summary>
+    internal static class DrawingHelpers
+    {
+    }
+}

@@ -1,5 +1,6 @@
 // Stand-in for the control library's grid (Elegant.Ui.Grid): the grid bound to a list. Plain but working;
 // see stubs/Elegant.Ui/README.md.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,6 +21,8 @@ namespace Elegant.Ui.Grid
         private string _dataMember;
         private IList _list;
         private List<DataRow> _rows = new List<DataRow>();
+        private List<Row> _displayRows = new List<Row>();
+        private readonly Dictionary<string, GroupRow> _groupRows = new Dictionary<string, GroupRow>();
         private int _bindingSuspendCount;
 
         public object DataSource
@@ -81,6 +84,7 @@ namespace Elegant.Ui.Grid
             get { return FocusedRow is DataRow ? ((DataRow)FocusedRow).Data : null; }
         }
 
+        /// <summary>The item of the row at the index among the data rows in their sorted order; null outside them.</summary>
         public object GetDataSourceItemByRowIndex(int rowIndex)
         {
             return rowIndex >= 0 && rowIndex < _rows.Count ? _rows[rowIndex].Data : null;
@@ -106,12 +110,96 @@ namespace Elegant.Ui.Grid
 
         internal override int DisplayRowCount
         {
-            get { return _rows.Count; }
+            get { return _displayRows.Count; }
         }
 
         internal override Row GetDisplayRow(int index)
         {
-            return _rows[index];
+            return _displayRows[index];
+        }
+
+        internal override void OnSortRulesChanged()
+        {
+            RebuildRows();
+        }
+
+        internal override void OnGroupExpandedChanged()
+        {
+            RebuildRows();
+        }
+
+        internal override string GroupByBoxInfoText
+        {
+            get
+            {
+                var grouped = new List<string>();
+                for (int i = 0; i < SortGroupCount && i < SortRules.Count; i++)
+                    if (SortRules[i].Column != null)
+                        grouped.Add(SortRules[i].Column.HeaderText);
+                return grouped.Count > 0 ? "Grouped by: " + string.Join(", ", grouped.ToArray()) : base.GroupByBoxInfoText;
+            }
+        }
+
+        /// <summary>The rows sorted by the sort rules, compared by their data values.</summary>
+        private void Sort(List<DataRow> rows)
+        {
+            var rules = new List<SortRule>();
+            foreach (SortRule rule in SortRules)
+                if (rule.Column != null)
+                    rules.Add(rule);
+            if (rules.Count == 0)
+                return;
+            var order = new Dictionary<DataRow, int>();
+            for (int i = 0; i < rows.Count; i++)
+                order[rows[i]] = i;
+            rows.Sort((a, b) =>
+            {
+                foreach (SortRule rule in rules)
+                {
+                    int result = Comparer<object>.Default.Compare(Comparable(GetItemValue(a.Data, rule.Column)), Comparable(GetItemValue(b.Data, rule.Column)));
+                    if (result != 0)
+                        return rule.Direction == SortDirection.Ascending ? result : -result;
+                }
+                return order[a].CompareTo(order[b]);
+            });
+        }
+
+        private static object Comparable(object value)
+        {
+            return value == DBNull.Value ? null : value is IComparable ? value : value == null ? null : value.ToString();
+        }
+
+        /// <summary>The rows as shown: under a group row per value of each grouping rule, unless the group is collapsed.</summary>
+        private void AddDisplayRows(List<DataRow> rows, int level, string path)
+        {
+            if (level >= SortGroupCount || level >= SortRules.Count || SortRules[level].Column == null)
+            {
+                foreach (DataRow row in rows)
+                {
+                    row.DisplayIndex = _displayRows.Count;
+                    _displayRows.Add(row);
+                }
+                return;
+            }
+            Column column = SortRules[level].Column;
+            int start = 0;
+            while (start < rows.Count)
+            {
+                object value = GetItemValue(rows[start].Data, column);
+                int end = start;
+                while (end < rows.Count && Equals(GetItemValue(rows[end].Data, column), value))
+                    end++;
+                string key = path + "\n" + value;
+                GroupRow group;
+                if (!_groupRows.TryGetValue(key, out group))
+                    _groupRows[key] = group = new GroupRow(this) { Level = level };
+                group.Text = column.HeaderText + ": " + value + " (" + (end - start) + ")";
+                group.DisplayIndex = group.Index = _displayRows.Count;
+                _displayRows.Add(group);
+                if (group.Expanded)
+                    AddDisplayRows(rows.GetRange(start, end - start), level + 1, key);
+                start = end;
+            }
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
@@ -143,13 +231,17 @@ namespace Elegant.Ui.Grid
                         row.Data = item;
                     else
                         row = new DataRow(this, item);
-                    row.Index = rows.Count;
                     rows.Add(row);
                 }
             }
+            Sort(rows);
+            for (int i = 0; i < rows.Count; i++)
+                rows[i].Index = i;
             _rows = rows;
-            var kept = new HashSet<DataRow>(rows);
-            OnRowsChanged(row => row is DataRow && kept.Contains((DataRow)row) ? row : null);
+            _displayRows = new List<Row>();
+            AddDisplayRows(rows, 0, "");
+            var kept = new HashSet<Row>(_displayRows);
+            OnRowsChanged(row => kept.Contains(row) ? row : null);
         }
     }
 }

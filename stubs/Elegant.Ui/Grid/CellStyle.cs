@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 
 namespace Elegant.Ui.Grid
@@ -60,6 +61,20 @@ namespace Elegant.Ui.Grid
         public int LeftImageIndex { get { return Get(-1); } set { Set(value); } }
         public int RightImageIndex { get { return Get(-1); } set { Set(value); } }
 
+        // Names of custom glyphs of the grid's CustomGlyphs, a designer setting this stand-in keeps.
+        public string CustomBackgroundGlyphName { get { return Get<string>(null); } set { Set(value); } }
+        public string HoveredCustomBackgroundGlyphName { get { return Get<string>(null); } set { Set(value); } }
+        public string InactiveSelectedCustomBackgroundGlyphName { get { return Get<string>(null); } set { Set(value); } }
+        public string PressedCustomBackgroundGlyphName { get { return Get<string>(null); } set { Set(value); } }
+        public string SelectedCustomBackgroundGlyphName { get { return Get<string>(null); } set { Set(value); } }
+        public string SelectedHoveredCustomBackgroundGlyphName { get { return Get<string>(null); } set { Set(value); } }
+
+        /// <summary>The least height of the cell's row.</summary>
+        public int MinimalHeight { get { return Get(0); } set { Set(value); } }
+
+        /// <summary>An ICellEditor type: the grid creates one and lets it edit the cell, opened by its ActivateByKey keys.</summary>
+        public Type CustomEditorType { get { return Get<Type>(null); } set { Set(value); } }
+
         /// <summary>An ICellContentViewer type: the grid creates one and lets it measure and paint the cell.</summary>
         public Type CustomContentViewerType { get { return Get<Type>(null); } set { Set(value); } }
     }
@@ -74,6 +89,12 @@ namespace Elegant.Ui.Grid
         public Color HoveredTextColor { get { return Get(Color.Empty); } set { Set(value); } }
         public Color SelectedHoveredTextColor { get { return Get(Color.Empty); } set { Set(value); } }
         public StringTrimming TextTrimming { get { return Get(StringTrimming.EllipsisCharacter); } set { Set(value); } }
+
+        /// <summary>The room between the cell's edges and its content.</summary>
+        public Elegant.Auxilary.Padding CellPadding { get { return Get(new Elegant.Auxilary.Padding(3, 2, 3, 2)); } set { Set(value); } }
+
+        /// <summary>The row's height when above 0, whatever the content.</summary>
+        public int FixedHeight { get { return Get(0); } set { Set(value); } }
     }
 
     public class ColumnHeaderCellStyle : TextCellStyle
@@ -89,18 +110,22 @@ namespace Elegant.Ui.Grid
     public class ComboBoxCellStyle : TextCellStyle
     {
         public ComboBoxStyle DropDownStyle { get { return Get(ComboBoxStyle.DropDownList); } set { Set(value); } }
+        public int DropDownWidth { get { return Get(0); } set { Set(value); } }
     }
 
     public class NumericCellStyle : TextCellStyle
     {
         public decimal Minimum { get { return Get(0m); } set { Set(value); } }
         public decimal Maximum { get { return Get(100m); } set { Set(value); } }
+        public int DecimalPlaces { get { return Get(0); } set { Set(value); } }
+        public bool Hexadecimal { get { return Get(false); } set { Set(value); } }
     }
 
     public class GroupRowCellStyle : TextCellStyle
     {
         public bool AllowExpandOrCollapse { get { return Get(true); } set { Set(value); } }
         public bool ExpandButtonVisible { get { return Get(true); } set { Set(value); } }
+        public bool RenderBorders { get { return Get(true); } set { Set(value); } }
     }
 
     /// <summary>The styles of a grid, column or cell, at most one of each type.</summary>
@@ -169,5 +194,60 @@ namespace Elegant.Ui.Grid
         {
             return _styles.GetEnumerator();
         }
+    }
+
+    public class DateTimeCellStyle : TextCellStyle
+    {
+        public DateTimePickerFormat Format { get { return Get(DateTimePickerFormat.Long); } set { Set(value); } }
+    }
+
+    public class CheckBoxCellStyle : CellStyle
+    {
+    }
+
+    public class ColorCellStyle : TextCellStyle
+    {
+    }
+
+    public class ImageCellStyle : CellStyle
+    {
+    }
+
+    public enum ProgressBarBrushType
+    {
+        Solid,
+        Hatch,
+        Linear,
+        PathGradient,
+    }
+
+    /// <summary>A bar for a number from 0 to Maximum, filled with the brush type's colours, with the number as text.</summary>
+    public class ProgressBarCellStyle : TextCellStyle
+    {
+        public bool DisplayText { get { return Get(true); } set { Set(value); } }
+        public bool ShowValueInPercents { get { return Get(true); } set { Set(value); } }
+        public decimal Maximum { get { return Get(100m); } set { Set(value); } }
+        public ProgressBarBrushType ProgressBarBrushType { get { return Get(ProgressBarBrushType.Solid); } set { Set(value); } }
+        public Color ProgressBarColor1 { get { return Get(SystemColors.Highlight); } set { Set(value); } }
+        public Color ProgressBarColor2 { get { return Get(SystemColors.HighlightText); } set { Set(value); } }
+        public Color ProgressBarColor3 { get { return Get(SystemColors.Highlight); } set { Set(value); } }
+        public Color ProgressBarColor4 { get { return Get(SystemColors.HighlightText); } set { Set(value); } }
+        public Color ProgressBarPathGradientCenterColor { get { return Get(Color.White); } set { Set(value); } }
+        public HatchStyle HatchStyle { get { return Get(HatchStyle.Percent50); } set { Set(value); } }
+        public LinearGradientMode LinearGradientMode { get { return Get(LinearGradientMode.Horizontal); } set { Set(value); } }
+    }
+
+    public enum HorizontalAlignment
+    {
+        Left,
+        Center,
+        Right,
+    }
+
+    /// <summary>The cells of the row header column: the focus and editing markers and the icons.</summary>
+    public class RowHeaderCellStyle : CellStyle
+    {
+        public HorizontalAlignment RowFocusMarkerHorizontalAlignment { get { return Get(HorizontalAlignment.Right); } set { Set(value); } }
+        public HorizontalAlignment RowCellEditingMarkerHorizontalAlignment { get { return Get(HorizontalAlignment.Right); } set { Set(value); } }
     }
 }

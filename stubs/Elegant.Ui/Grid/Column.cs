@@ -142,4 +142,15 @@ namespace Elegant.Ui.Grid
             GridControl.OnColumnsChanged(true);
         }
     }
+
+    /// <summary>The column at the rows' left that shows the focus marker and the row icons.</summary>
+    [ToolboxItem(false), DesignTimeVisible(false)]
+    public class RowHeaderColumn : Column
+    {
+        public RowHeaderColumn()
+        {
+            Visible = false;
+            Width = 20;
+        }
+    }
 }

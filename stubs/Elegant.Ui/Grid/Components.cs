@@ -70,6 +70,66 @@ namespace Elegant.Ui.Grid
     [ToolboxItem(false), DesignTimeVisible(false)]
     public class CellButtonStyle : Component
     {
+        public string DisabledBackgroundGlyphName { get; set; }
+        public string DisabledForegroundGlyphName { get; set; }
+        public string HoveredBackgroundGlyphName { get; set; }
+        public string HoveredForegroundGlyphName { get; set; }
+        public string NormalBackgroundGlyphName { get; set; }
+        public string NormalForegroundGlyphName { get; set; }
+        public string PressedBackgroundGlyphName { get; set; }
+        public string PressedForegroundGlyphName { get; set; }
+    }
+
+    public class ExpandCellButtonStyle : CellButtonStyle
+    {
+        public string CollapsedDisabledBackgroundGlyphName { get; set; }
+        public string CollapsedDisabledForegroundGlyphName { get; set; }
+        public string CollapsedHoveredBackgroundGlyphName { get; set; }
+        public string CollapsedHoveredForegroundGlyphName { get; set; }
+        public string CollapsedNormalBackgroundGlyphName { get; set; }
+        public string CollapsedNormalForegroundGlyphName { get; set; }
+        public string CollapsedPressedBackgroundGlyphName { get; set; }
+        public string CollapsedPressedForegroundGlyphName { get; set; }
+        public string ExpandedDisabledBackgroundGlyphName { get; set; }
+        public string ExpandedDisabledForegroundGlyphName { get; set; }
+        public string ExpandedHoveredBackgroundGlyphName { get; set; }
+        public string ExpandedHoveredForegroundGlyphName { get; set; }
+        public string ExpandedNormalBackgroundGlyphName { get; set; }
+        public string ExpandedNormalForegroundGlyphName { get; set; }
+        public string ExpandedPressedBackgroundGlyphName { get; set; }
+        public string ExpandedPressedForegroundGlyphName { get; set; }
+    }
+
+    public class EllipsisCellButtonStyle : CellButtonStyle
+    {
+    }
+
+    public class DropDownCellButtonStyle : CellButtonStyle
+    {
+    }
+
+    public class CheckBoxCellButtonStyle : CellButtonStyle
+    {
+        public string CheckedDisabledBackgroundGlyphName { get; set; }
+        public string CheckedDisabledForegroundGlyphName { get; set; }
+        public string CheckedHoveredBackgroundGlyphName { get; set; }
+        public string CheckedHoveredForegroundGlyphName { get; set; }
+        public string CheckedNormalBackgroundGlyphName { get; set; }
+        public string CheckedNormalForegroundGlyphName { get; set; }
+        public string CheckedPressedBackgroundGlyphName { get; set; }
+        public string CheckedPressedForegroundGlyphName { get; set; }
+        public string UncheckedDisabledBackgroundGlyphName { get; set; }
+        public string UncheckedDisabledForegroundGlyphName { get; set; }
+        public string UncheckedHoveredBackgroundGlyphName { get; set; }
+        public string UncheckedHoveredForegroundGlyphName { get; set; }
+        public string UncheckedNormalBackgroundGlyphName { get; set; }
+        public string UncheckedNormalForegroundGlyphName { get; set; }
+        public string UncheckedPressedBackgroundGlyphName { get; set; }
+        public string UncheckedPressedForegroundGlyphName { get; set; }
+    }
+
+    public class TextCellButtonStyle : CellButtonStyle
+    {
     }
 
     public class CellButtonStyleCollection : List<CellButtonStyle>

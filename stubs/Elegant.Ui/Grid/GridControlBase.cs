@@ -5,6 +5,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Elegant.Ui.Grid
@@ -12,6 +14,51 @@ namespace Elegant.Ui.Grid
     public delegate void CellDataEventHandler(object sender, CellDataEventArgs e);
     public delegate void ModifyCellStyleEventHandler(object sender, ModifyCellStyleEventArgs e);
     public delegate void CellEventHandler(object sender, CellEventArgs e);
+    public delegate void CellStyleEventHandler(object sender, CellStyleEventArgs e);
+
+    public class CellStyleEventArgs : EventArgs
+    {
+        internal CellStyleEventArgs(Cell cell, CellStyle style)
+        {
+            Cell = cell;
+            Style = style;
+        }
+
+        public Cell Cell { get; private set; }
+
+        /// <summary>The style the cell paints with, which the handler may change.</summary>
+        public CellStyle Style { get; private set; }
+    }
+
+    /// <summary>An editor of the program's own, named by a style's CustomEditorType.</summary>
+    public interface ICellEditor
+    {
+        System.Windows.Forms.Control Control { get; }
+        void Activate(Cell cell);
+        void Deactivate();
+        object Value { get; set; }
+        event EventHandler ValueChanged;
+    }
+
+    /// <summary>A key that opens a custom cell editor on the focused cell.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class ActivateByKeyAttribute : Attribute
+    {
+        public ActivateByKeyAttribute(Keys key)
+        {
+            Key = key;
+        }
+
+        public Keys Key { get; private set; }
+    }
+
+    /// <summary>How the overlay image is drawn over the rows.</summary>
+    public enum ImageDrawMethod
+    {
+        Center,
+        Stretch,
+        Tile,
+    }
 
     public class CellEventArgs : EventArgs
     {
@@ -52,7 +99,7 @@ namespace Elegant.Ui.Grid
     }
 
     [Designer("Elegant.Ui.Grid.Design.GridControlDesigner, Elegant.Ui.Grid.Design")]
-    public abstract class GridControlBase : Control, ISupportInitialize
+    public abstract partial class GridControlBase : Elegant.Ui.Control, ISupportInitialize
     {
         private static readonly Graphics MeasuringGraphics = Graphics.FromImage(new Bitmap(1, 1));
 
@@ -75,7 +122,13 @@ namespace Elegant.Ui.Grid
         private ColumnAutoSizeMode _columnsAutoSizeMode;
         private readonly Dictionary<Type, ICellContentViewer> _contentViewers = new Dictionary<Type, ICellContentViewer>();
         private Cell _editingCell;
-        private Control _editor;
+        private System.Windows.Forms.Control _editor;
+        private readonly Dictionary<Type, ICellEditor> _customEditors = new Dictionary<Type, ICellEditor>();
+        private ICellEditor _customEditor;
+        private bool _customEditorValueChanged;
+        private Image _overlayImage;
+        private double _overlayImageOpacity = 0.1;
+        private ImageDrawMethod _overlayImageDrawMethod = ImageDrawMethod.Center;
 
         protected GridControlBase()
         {
@@ -87,6 +140,7 @@ namespace Elegant.Ui.Grid
             SortRules = new SortRuleCollection(this);
             CellButtonStyles = new CellButtonStyleCollection();
             _headerRow = new HeaderRow(this);
+            RowHeaderColumn = new RowHeaderColumn { GridControl = this };
             _verticalScrollBar.Dock = DockStyle.Right;
             _verticalScrollBar.Visible = false;
             _verticalScrollBar.ValueChanged += delegate
@@ -104,6 +158,7 @@ namespace Elegant.Ui.Grid
         public event EventHandler FocusedRowIndexChanged;
         public event EventHandler VerticalScrollBarValueChanged;
         public event CellEventHandler CellEditCommitted;
+        public event CellStyleEventHandler CellStyleCreated;
         public event CellDataEventHandler ModifyCellDisplayValue;
         public event ModifyCellStyleEventHandler ModifyCellStyle;
 
@@ -202,6 +257,55 @@ namespace Elegant.Ui.Grid
         public string VerticalScrollBarTrackNormalCustomGlyphName { get; set; }
         public string VerticalScrollBarTrackPressedCustomGlyphName { get; set; }
         public string VerticalScrollBarTrackScrollBarHoveredCustomGlyphName { get; set; }
+        public string HorizontalScrollBarNextButtonArrowDisabledCustomGlyphName { get; set; }
+        public string HorizontalScrollBarNextButtonArrowHoveredCustomGlyphName { get; set; }
+        public string HorizontalScrollBarNextButtonArrowNormalCustomGlyphName { get; set; }
+        public string HorizontalScrollBarNextButtonArrowPressedCustomGlyphName { get; set; }
+        public string HorizontalScrollBarNextButtonDisabledCustomGlyphName { get; set; }
+        public string HorizontalScrollBarNextButtonHoveredCustomGlyphName { get; set; }
+        public string HorizontalScrollBarNextButtonNormalCustomGlyphName { get; set; }
+        public string HorizontalScrollBarNextButtonPressedCustomGlyphName { get; set; }
+        public string HorizontalScrollBarPreviousButtonArrowDisabledCustomGlyphName { get; set; }
+        public string HorizontalScrollBarPreviousButtonArrowHoveredCustomGlyphName { get; set; }
+        public string HorizontalScrollBarPreviousButtonArrowNormalCustomGlyphName { get; set; }
+        public string HorizontalScrollBarPreviousButtonArrowPressedCustomGlyphName { get; set; }
+        public string HorizontalScrollBarPreviousButtonDisabledCustomGlyphName { get; set; }
+        public string HorizontalScrollBarPreviousButtonHoveredCustomGlyphName { get; set; }
+        public string HorizontalScrollBarPreviousButtonNormalCustomGlyphName { get; set; }
+        public string HorizontalScrollBarPreviousButtonPressedCustomGlyphName { get; set; }
+        public string HorizontalScrollBarThumbGripperHoveredCustomGlyphName { get; set; }
+        public string HorizontalScrollBarThumbGripperNormalCustomGlyphName { get; set; }
+        public string HorizontalScrollBarThumbGripperPressedCustomGlyphName { get; set; }
+        public string HorizontalScrollBarThumbHoveredCustomGlyphName { get; set; }
+        public string HorizontalScrollBarThumbNormalCustomGlyphName { get; set; }
+        public string HorizontalScrollBarThumbPressedCustomGlyphName { get; set; }
+        public string HorizontalScrollBarTrackDisabledCustomGlyphName { get; set; }
+        public string HorizontalScrollBarTrackHoveredCustomGlyphName { get; set; }
+        public string HorizontalScrollBarTrackNormalCustomGlyphName { get; set; }
+        public string HorizontalScrollBarTrackPressedCustomGlyphName { get; set; }
+        public string VerticalScrollBarNextButtonArrowDisabledCustomGlyphName { get; set; }
+        public string VerticalScrollBarNextButtonArrowHoveredCustomGlyphName { get; set; }
+        public string VerticalScrollBarNextButtonArrowNormalCustomGlyphName { get; set; }
+        public string VerticalScrollBarNextButtonArrowPressedCustomGlyphName { get; set; }
+        public string VerticalScrollBarNextButtonDisabledCustomGlyphName { get; set; }
+        public string VerticalScrollBarNextButtonHoveredCustomGlyphName { get; set; }
+        public string VerticalScrollBarNextButtonNormalCustomGlyphName { get; set; }
+        public string VerticalScrollBarNextButtonPressedCustomGlyphName { get; set; }
+        public string VerticalScrollBarPreviousButtonArrowDisabledCustomGlyphName { get; set; }
+        public string VerticalScrollBarPreviousButtonArrowHoveredCustomGlyphName { get; set; }
+        public string VerticalScrollBarPreviousButtonArrowNormalCustomGlyphName { get; set; }
+        public string VerticalScrollBarPreviousButtonArrowPressedCustomGlyphName { get; set; }
+        public string VerticalScrollBarPreviousButtonDisabledCustomGlyphName { get; set; }
+        public string VerticalScrollBarPreviousButtonHoveredCustomGlyphName { get; set; }
+        public string VerticalScrollBarPreviousButtonNormalCustomGlyphName { get; set; }
+        public string VerticalScrollBarPreviousButtonPressedCustomGlyphName { get; set; }
+        public string VerticalScrollBarThumbGripperHoveredCustomGlyphName { get; set; }
+        public string VerticalScrollBarThumbGripperNormalCustomGlyphName { get; set; }
+        public string VerticalScrollBarThumbGripperPressedCustomGlyphName { get; set; }
+        public string VerticalScrollBarThumbHoveredCustomGlyphName { get; set; }
+        public string VerticalScrollBarThumbNormalCustomGlyphName { get; set; }
+        public string VerticalScrollBarThumbPressedCustomGlyphName { get; set; }
+        public int GroupRowIndent { get; set; }
         public bool HorizontalScrollBarEnabled { get; set; }
         public bool HorizontalScrollBarVisible { get; set; }
         public int HorizontalScrollBarHeight { get; set; }
@@ -218,7 +322,43 @@ namespace Elegant.Ui.Grid
         public int VerticalScrollBarSmallChange { get; set; }
         public int VerticalScrollBarValue { get; set; }
         public int VerticalScrollBarWidth { get; set; }
-        public double OverlayImageOpacity { get; set; }
+        public bool AllowColumnReordering { get; set; }
+        public bool AllowColumnResizing { get; set; }
+        public bool AllowDraggingOffColumns { get; set; }
+        public int DataRowIndent { get; set; }
+        public string Id { get; set; }
+        public Color RowIndentAreaColor { get; set; }
+
+        /// <summary>The column at the rows' left with the focus marker and row icons; hidden unless made visible.</summary>
+        [Browsable(false)]
+        public RowHeaderColumn RowHeaderColumn { get; private set; }
+
+        /// <summary>An image drawn over the rows, as transparent as OverlayImageOpacity (0 to 1) makes it.</summary>
+        public Image OverlayImage
+        {
+            get { return _overlayImage; }
+            set { _overlayImage = value; Invalidate(); }
+        }
+
+        public double OverlayImageOpacity
+        {
+            get { return _overlayImageOpacity; }
+            set { _overlayImageOpacity = value; Invalidate(); }
+        }
+
+        public ImageDrawMethod OverlayImageDrawMethod
+        {
+            get { return _overlayImageDrawMethod; }
+            set { _overlayImageDrawMethod = value; Invalidate(); }
+        }
+
+        /// <summary>How many of the first sort rules also group the rows (bound grids).</summary>
+        public int SortGroupCount
+        {
+            get { return _sortGroupCount; }
+            set { _sortGroupCount = value; OnSortRulesChanged(); }
+        }
+        private int _sortGroupCount;
 
         /// <summary>The focused cell; setting it focuses its row and column.</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -249,7 +389,7 @@ namespace Elegant.Ui.Grid
         [Browsable(false)]
         public int FocusedRowIndex
         {
-            get { return _focusedRow != null ? _focusedRow.Index : -1; }
+            get { return _focusedRow != null ? _focusedRow.DisplayIndex : -1; }
         }
 
         // ---------------------------------------------------------------- rows, supplied by the kind of grid
@@ -269,7 +409,7 @@ namespace Elegant.Ui.Grid
         internal IEnumerable<Row> SelectedRowsInOrder()
         {
             var rows = new List<Row>(_selectedRows);
-            rows.Sort((a, b) => a.Index.CompareTo(b.Index));
+            rows.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
             return rows;
         }
 
@@ -330,6 +470,8 @@ namespace Elegant.Ui.Grid
 
         internal Type GetCellType(DataRow row, Column column)
         {
+            if (column is RowHeaderColumn)
+                return typeof(RowHeaderCell);
             if (column.CellType != null)
                 return column.CellType;
             object value = row.Data != null ? GetItemValue(row.Data, column) : null;
@@ -339,11 +481,8 @@ namespace Elegant.Ui.Grid
         internal virtual object GetDisplayValue(Cell cell)
         {
             object value = cell.DataValue;
-            Column column = cell.Column;
-            if (column.MappingDataSource != null && !string.IsNullOrEmpty(column.MappingValueDataMember))
-            {
-                value = MapValue(column, value, column.MappingValueDataMember, column.MappingDisplayDataMember);
-            }
+            if (cell.Column != null && cell.LookupSource != null && !string.IsNullOrEmpty(cell.LookupValueMember))
+                value = MapValue(cell.LookupSource, value, cell.LookupValueMember, cell.LookupDisplayMember);
             var e = new CellDataEventArgs(cell, value);
             OnModifyCellDisplayValue(e);
             return e.NewValue;
@@ -351,16 +490,15 @@ namespace Elegant.Ui.Grid
 
         internal virtual object ParseDisplayValue(Cell cell, object displayValue)
         {
-            Column column = cell.Column;
-            if (column.MappingDataSource != null && !string.IsNullOrEmpty(column.MappingValueDataMember))
-                return MapValue(column, displayValue, column.MappingDisplayDataMember, column.MappingValueDataMember);
+            if (cell.LookupSource != null && !string.IsNullOrEmpty(cell.LookupValueMember))
+                return MapValue(cell.LookupSource, displayValue, cell.LookupDisplayMember, cell.LookupValueMember);
             return displayValue;
         }
 
         /// <summary>Finds the lookup item whose fromMember equals the value and returns its toMember.</summary>
-        private static object MapValue(Column column, object value, string fromMember, string toMember)
+        private static object MapValue(object source, object value, string fromMember, string toMember)
         {
-            IList list = ListBindingHelper.GetList(column.MappingDataSource, "") as IList;
+            IList list = ListBindingHelper.GetList(source, "") as IList;
             if (list == null)
                 return value;
             foreach (object item in list)
@@ -379,7 +517,10 @@ namespace Elegant.Ui.Grid
             if (member.StartsWith("[") && member.EndsWith("]"))
             {
                 int index = int.Parse(member.Substring(1, member.Length - 2));
-                IList list = (IList)item;
+                IList list = item as IList;
+                // "[-1]" of an item that is no list is the item itself.
+                if (list == null && index == -1)
+                    return item;
                 return list[index < 0 ? list.Count + index : index];
             }
             PropertyDescriptor property = TypeDescriptor.GetProperties(item).Find(member, true);
@@ -413,6 +554,8 @@ namespace Elegant.Ui.Grid
         internal CellStyle GetPaintStyle(Cell cell)
         {
             CellStyle style = cell.GetInheritedStyleClone();
+            if (CellStyleCreated != null)
+                CellStyleCreated(this, new CellStyleEventArgs(cell, style));
             var e = new ModifyCellStyleEventArgs(cell, style);
             OnModifyCellStyle(e);
             return e.Style;
@@ -576,6 +719,8 @@ namespace Elegant.Ui.Grid
         private int MeasureRowHeight(Row row)
         {
             int height = Font.Height + 8;
+            if (row is GroupRow)
+                return Math.Max(height, ((GroupRow)row).GroupRowCell.Measure(MeasuringGraphics, GetPaintStyle(((GroupRow)row).GroupRowCell)).Height);
             DataRow dataRow = row as DataRow;
             if (dataRow == null)
                 return height;
@@ -604,7 +749,7 @@ namespace Elegant.Ui.Grid
             for (int index = _firstVisibleRowIndex; index < count && top < ClientSize.Height; index++)
             {
                 Row row = GetDisplayRow(index);
-                row.Index = index;
+                row.DisplayIndex = index;
                 int height = MeasureRowHeight(row);
                 _visibleRows.Add(row);
                 _rowBounds[row] = new Rectangle(0, top, 0, height);
@@ -625,19 +770,21 @@ namespace Elegant.Ui.Grid
 
             // Column widths across the content area.
             List<Column> columns = VisibleColumns();
-            int width = ContentArea.Width;
+            RowHeaderColumn.Left = 0;
+            RowHeaderColumn.ActualWidth = RowHeaderColumn.Visible ? RowHeaderColumn.Width : 0;
+            int left = RowHeaderColumn.ActualWidth;
+            int width = ContentArea.Width - left;
             float weights = 0;
             foreach (Column column in columns)
                 weights += Math.Max(column.FillWeight, 0.01f);
-            int left = 0;
             for (int i = 0; i < columns.Count; i++)
             {
                 Column column = columns[i];
                 int columnWidth = column.Width;
                 if (ColumnsAutoSizeMode == ColumnAutoSizeMode.Fill)
-                    columnWidth = i == columns.Count - 1 ? width - left : (int)(width * Math.Max(column.FillWeight, 0.01f) / weights);
+                    columnWidth = i == columns.Count - 1 ? ContentArea.Width - left : (int)(width * Math.Max(column.FillWeight, 0.01f) / weights);
                 else if (ColumnsAutoSizeMode == ColumnAutoSizeMode.FillToRight && i == columns.Count - 1)
-                    columnWidth = Math.Max(column.Width, width - left);
+                    columnWidth = Math.Max(column.Width, ContentArea.Width - left);
                 column.Left = left;
                 column.ActualWidth = Math.Max(0, columnWidth);
                 left += column.ActualWidth;
@@ -743,13 +890,17 @@ namespace Elegant.Ui.Grid
             if (column == null)
                 return row;
             if (row is HeaderRow)
-                return GetHeaderCell(column);
+                return column is RowHeaderColumn ? row : (Renderable)GetHeaderCell(column);
+            if (row is GroupRow)
+                return ((GroupRow)row).GroupRowCell;
             DataRow dataRow = row as DataRow;
             return dataRow != null ? (Renderable)dataRow.Cells[column] ?? row : row;
         }
 
         private Column GetColumnAt(int x)
         {
+            if (x < RowHeaderColumn.ActualWidth)
+                return RowHeaderColumn;
             foreach (Column column in VisibleColumns())
                 if (x >= column.Left - HorizontalOffset && x < column.Left - HorizontalOffset + column.ActualWidth)
                     return column;
@@ -782,7 +933,7 @@ namespace Elegant.Ui.Grid
             _focusedRow = row;
             _focusedColumn = column;
             if (row != null)
-                EnsureVisibleVertically(row.Index);
+                EnsureVisibleVertically(row.DisplayIndex);
             Invalidate();
             if (changed)
                 OnFocusedRowIndexChanged(EventArgs.Empty);
@@ -816,7 +967,7 @@ namespace Elegant.Ui.Grid
             if (MultipleSelection && (modifiers & Keys.Shift) != 0 && _selectionAnchor != null)
             {
                 _selectedRows.Clear();
-                int from = Math.Min(_selectionAnchor.Index, row.Index), to = Math.Max(_selectionAnchor.Index, row.Index);
+                int from = Math.Min(_selectionAnchor.DisplayIndex, row.DisplayIndex), to = Math.Max(_selectionAnchor.DisplayIndex, row.DisplayIndex);
                 for (int i = from; i <= to; i++)
                     _selectedRows.Add(GetDisplayRow(i));
             }
@@ -843,10 +994,22 @@ namespace Elegant.Ui.Grid
             {
                 Renderable hit = GetRenderableFromPoint(e.Location);
                 Row row = hit is Cell ? ((Cell)hit).Row : hit as Row;
+                var groupCell = hit as GroupRowCell;
+                if (groupCell != null && e.Button == MouseButtons.Left && groupCell.ExpandButtonBounds.Contains(e.Location))
+                {
+                    var groupStyle = (GroupRowCellStyle)GetPaintStyle(groupCell);
+                    if (groupStyle.ExpandButtonVisible && groupStyle.AllowExpandOrCollapse)
+                    {
+                        ((GroupRow)row).Expanded = !((GroupRow)row).Expanded;
+                        OnGroupExpandedChanged();
+                        base.OnMouseDown(e);
+                        return;
+                    }
+                }
                 // A click on the cell that already has the focus opens its editor.
-                bool focusedCellClicked = hit != null && hit == FocusedCell && e.Button == MouseButtons.Left && ModifierKeys == Keys.None;
+                bool focusedCellClicked = hit is Cell && hit == FocusedCell && e.Button == MouseButtons.Left && ModifierKeys == Keys.None;
                 if (row != null && !(row is HeaderRow) && (e.Button == MouseButtons.Left || !IsSelected(row)))
-                    MoveFocus(row.Index, hit is Cell ? ((Cell)hit).Column : null, ModifierKeys);
+                    MoveFocus(row.DisplayIndex, hit is Cell && !(((Cell)hit).Column is RowHeaderColumn) ? ((Cell)hit).Column : null, ModifierKeys);
                 if (focusedCellClicked)
                     StartEdit((Cell)hit);
             }
@@ -907,6 +1070,17 @@ namespace Elegant.Ui.Grid
             base.OnKeyDown(e);
             if (e.Handled)
                 return;
+            Cell focusedCell = FocusedCell;
+            if (focusedCell != null && _editingCell == null)
+            {
+                Type editorType = GetPaintStyle(focusedCell).CustomEditorType;
+                if (editorType != null && Attribute.GetCustomAttributes(editorType, typeof(ActivateByKeyAttribute)).Any(a => ((ActivateByKeyAttribute)a).Key == e.KeyCode))
+                {
+                    StartEdit(focusedCell);
+                    e.Handled = true;
+                    return;
+                }
+            }
             int focused = FocusedRowIndex;
             int page = Math.Max(1, VisibleItemCount - 1);
             switch (e.KeyCode)
@@ -926,8 +1100,9 @@ namespace Elegant.Ui.Grid
                     break;
                 case Keys.F2:
                 case Keys.Enter:
-                    if (FocusedCell != null)
-                        StartEdit(FocusedCell);
+                case Keys.Space:
+                    if (focusedCell != null && (e.KeyCode != Keys.Space || focusedCell is CheckBoxCell))
+                        StartEdit(focusedCell);
                     break;
                 case Keys.A:
                     if (e.Control && MultipleSelection)
@@ -972,6 +1147,26 @@ namespace Elegant.Ui.Grid
                 return;
             SetFocus(cell.Row, cell.Column);
             EnsureLayout();
+            if (cell.ToggleValue())
+            {
+                OnCellEditCommitted(new CellEventArgs(cell));
+                return;
+            }
+            if (style.CustomEditorType != null)
+            {
+                ICellEditor customEditor;
+                if (!_customEditors.TryGetValue(style.CustomEditorType, out customEditor))
+                {
+                    _customEditors[style.CustomEditorType] = customEditor = (ICellEditor)Activator.CreateInstance(style.CustomEditorType);
+                    customEditor.ValueChanged += delegate { _customEditorValueChanged = true; };
+                }
+                _customEditor = customEditor;
+                _editingCell = cell;
+                customEditor.Value = cell.DataValue;
+                _customEditorValueChanged = false;
+                customEditor.Activate(cell);
+                return;
+            }
             _editor = cell.CreateEditor(style);
             _editingCell = cell;
             _editor.Font = Font;
@@ -990,8 +1185,23 @@ namespace Elegant.Ui.Grid
 
         internal void CommitEdit()
         {
+            if (_customEditor != null)
+            {
+                // A custom editor's value is written when it told the grid that it changed.
+                Cell edited = _editingCell;
+                ICellEditor customEditor = _customEditor;
+                _editingCell = null;
+                _customEditor = null;
+                if (_customEditorValueChanged)
+                    edited.DataValue = customEditor.Value;
+                customEditor.Deactivate();
+                Focus();
+                OnCellEditCommitted(new CellEventArgs(edited));
+                Invalidate();
+                return;
+            }
             Cell cell = _editingCell;
-            Control editor = _editor;
+            System.Windows.Forms.Control editor = _editor;
             if (cell == null || !EndEditing())
                 return;
             try
@@ -1013,7 +1223,17 @@ namespace Elegant.Ui.Grid
 
         internal void CancelEdit()
         {
-            Control editor = _editor;
+            if (_customEditor != null)
+            {
+                ICellEditor customEditor = _customEditor;
+                _editingCell = null;
+                _customEditor = null;
+                customEditor.Deactivate();
+                Focus();
+                Invalidate();
+                return;
+            }
+            System.Windows.Forms.Control editor = _editor;
             if (EndEditing())
                 editor.Dispose();
         }
@@ -1022,7 +1242,7 @@ namespace Elegant.Ui.Grid
         {
             if (_editingCell == null)
                 return false;
-            Control editor = _editor;
+            System.Windows.Forms.Control editor = _editor;
             bool hadFocus = editor.Focused;
             _editingCell = null;
             _editor = null;
@@ -1061,8 +1281,34 @@ namespace Elegant.Ui.Grid
                 PaintHeader(graphics, columns);
             foreach (Row row in _visibleRows)
                 PaintRow(graphics, row, columns);
+            if (_overlayImage != null)
+                PaintOverlayImage(graphics, Rectangle.FromLTRB(area.Left, HeaderHeight, area.Right, area.Bottom));
             graphics.ResetClip();
             base.OnPaint(e);
+        }
+
+        private void PaintOverlayImage(Graphics graphics, Rectangle bounds)
+        {
+            using (var attributes = new ImageAttributes())
+            {
+                attributes.SetColorMatrix(new ColorMatrix { Matrix33 = (float)Math.Max(0, Math.Min(1, _overlayImageOpacity)) });
+                var source = new Rectangle(Point.Empty, _overlayImage.Size);
+                if (_overlayImageDrawMethod == ImageDrawMethod.Stretch)
+                {
+                    graphics.DrawImage(_overlayImage, bounds, 0, 0, source.Width, source.Height, GraphicsUnit.Pixel, attributes);
+                }
+                else if (_overlayImageDrawMethod == ImageDrawMethod.Tile)
+                {
+                    for (int y = bounds.Top; y < bounds.Bottom; y += source.Height)
+                        for (int x = bounds.Left; x < bounds.Right; x += source.Width)
+                            graphics.DrawImage(_overlayImage, new Rectangle(x, y, source.Width, source.Height), 0, 0, source.Width, source.Height, GraphicsUnit.Pixel, attributes);
+                }
+                else
+                {
+                    var target = new Rectangle(bounds.Left + (bounds.Width - source.Width) / 2, bounds.Top + (bounds.Height - source.Height) / 2, source.Width, source.Height);
+                    graphics.DrawImage(_overlayImage, target, 0, 0, source.Width, source.Height, GraphicsUnit.Pixel, attributes);
+                }
+            }
         }
 
         private void PaintGroupByBox(Graphics graphics, Rectangle bounds)
@@ -1083,6 +1329,8 @@ namespace Elegant.Ui.Grid
         {
             Rectangle bounds = _headerRow.Bounds;
             graphics.FillRectangle(SystemBrushes.Control, bounds);
+            if (RowHeaderColumn.ActualWidth > 0)
+                ControlPaint.DrawBorder3D(graphics, new Rectangle(0, bounds.Top, RowHeaderColumn.ActualWidth, bounds.Height), Border3DStyle.Etched, Border3DSide.Right | Border3DSide.Bottom);
             foreach (Column column in columns)
             {
                 Cell cell = GetHeaderCell(column);
@@ -1098,44 +1346,28 @@ namespace Elegant.Ui.Grid
         private void PaintRow(Graphics graphics, Row row, List<Column> columns)
         {
             bool selected = IsSelected(row) && (Focused || ShowSelectionAlways);
+            bool hovered = row == _hoveredRow;
             DataRow dataRow = row as DataRow;
-            foreach (Column column in columns)
+            GroupRow groupRow = row as GroupRow;
+            if (groupRow != null)
             {
-                Cell cell = dataRow != null ? dataRow.Cells[column] : null;
-                if (cell == null)
-                    continue;
-                CellStyle style = GetPaintStyle(cell);
-                Color background = style.BackgroundColor.IsEmpty ? BackColor : style.BackgroundColor;
-                Color text = style is TextCellStyle && !((TextCellStyle)style).TextColor.IsEmpty ? ((TextCellStyle)style).TextColor : ForeColor;
-                bool hovered = row == _hoveredRow;
-                TextCellStyle textStyle = style as TextCellStyle;
-                if (hovered && !selected && !style.HoveredBackgroundColor.IsEmpty)
-                    background = style.HoveredBackgroundColor;
-                if (hovered && !selected && textStyle != null && !textStyle.HoveredTextColor.IsEmpty)
-                    text = textStyle.HoveredTextColor;
-                if (selected && hovered && Focused && !style.SelectedHoveredBackgroundColor.IsEmpty)
+                PaintCell(graphics, groupRow.GroupRowCell, selected, hovered, SystemColors.ControlLight);
+            }
+            else if (dataRow != null)
+            {
+                if (RowHeaderColumn.ActualWidth > 0)
+                    PaintCell(graphics, dataRow.Cells[RowHeaderColumn], false, false, SystemColors.Control);
+                foreach (Column column in columns)
                 {
-                    background = style.SelectedHoveredBackgroundColor;
-                    text = textStyle != null && !textStyle.SelectedHoveredTextColor.IsEmpty ? textStyle.SelectedHoveredTextColor : SystemColors.HighlightText;
+                    Cell cell = dataRow.Cells[column];
+                    if (cell == null)
+                        continue;
+                    PaintCell(graphics, cell, selected, hovered, BackColor);
+                    Rectangle bounds = cell.Bounds;
+                    if (CellVerticalBorderWidth > 0)
+                        using (var border = new SolidBrush(CellVerticalBorderColor))
+                            graphics.FillRectangle(border, bounds.Right - CellVerticalBorderWidth, bounds.Top, CellVerticalBorderWidth, bounds.Height);
                 }
-                else if (selected && Focused)
-                {
-                    background = style.SelectedBackgroundColor.IsEmpty ? SystemColors.Highlight : style.SelectedBackgroundColor;
-                    text = style is TextCellStyle && !((TextCellStyle)style).SelectedTextColor.IsEmpty ? ((TextCellStyle)style).SelectedTextColor : SystemColors.HighlightText;
-                }
-                else if (selected)
-                {
-                    background = style.InactiveSelectedBackgroundColor.IsEmpty ? SystemColors.Control : style.InactiveSelectedBackgroundColor;
-                    if (style is TextCellStyle && !((TextCellStyle)style).InactiveSelectedTextColor.IsEmpty)
-                        text = ((TextCellStyle)style).InactiveSelectedTextColor;
-                }
-                Rectangle bounds = cell.Bounds;
-                using (var brush = new SolidBrush(background))
-                    graphics.FillRectangle(brush, bounds);
-                cell.Paint(graphics, style, text);
-                if (CellVerticalBorderWidth > 0)
-                    using (var border = new SolidBrush(CellVerticalBorderColor))
-                        graphics.FillRectangle(border, bounds.Right - CellVerticalBorderWidth, bounds.Top, CellVerticalBorderWidth, bounds.Height);
             }
             Rectangle rowBounds = row.Bounds;
             if (CellHorizontalBorderHeight > 0)
@@ -1146,6 +1378,44 @@ namespace Elegant.Ui.Grid
                 Rectangle focus = FullRowFocus || _focusedColumn == null || dataRow == null ? rowBounds : dataRow.Cells[_focusedColumn].Bounds;
                 ControlPaint.DrawFocusRectangle(graphics, focus);
             }
+        }
+
+        /// <summary>Paints a cell's background in its state's colour, then its content.</summary>
+        private void PaintCell(Graphics graphics, Cell cell, bool selected, bool hovered, Color defaultBackground)
+        {
+            CellStyle style = GetPaintStyle(cell);
+            TextCellStyle textStyle = style as TextCellStyle;
+            Color background = style.BackgroundColor.IsEmpty ? defaultBackground : style.BackgroundColor;
+            Color text = textStyle != null && !textStyle.TextColor.IsEmpty ? textStyle.TextColor : ForeColor;
+            if (hovered && !selected && !style.HoveredBackgroundColor.IsEmpty)
+                background = style.HoveredBackgroundColor;
+            if (hovered && !selected && textStyle != null && !textStyle.HoveredTextColor.IsEmpty)
+                text = textStyle.HoveredTextColor;
+            if (selected && hovered && Focused && !style.SelectedHoveredBackgroundColor.IsEmpty)
+            {
+                background = style.SelectedHoveredBackgroundColor;
+                text = textStyle != null && !textStyle.SelectedHoveredTextColor.IsEmpty ? textStyle.SelectedHoveredTextColor : SystemColors.HighlightText;
+            }
+            else if (selected && Focused)
+            {
+                background = style.SelectedBackgroundColor.IsEmpty ? SystemColors.Highlight : style.SelectedBackgroundColor;
+                text = textStyle != null && !textStyle.SelectedTextColor.IsEmpty ? textStyle.SelectedTextColor : SystemColors.HighlightText;
+            }
+            else if (selected)
+            {
+                background = style.InactiveSelectedBackgroundColor.IsEmpty ? SystemColors.Control : style.InactiveSelectedBackgroundColor;
+                if (textStyle != null && !textStyle.InactiveSelectedTextColor.IsEmpty)
+                    text = textStyle.InactiveSelectedTextColor;
+            }
+            using (var brush = new SolidBrush(background))
+                graphics.FillRectangle(brush, cell.Bounds);
+            cell.Paint(graphics, style, text);
+        }
+
+        /// <summary>Called when a group row was expanded or collapsed.</summary>
+        internal virtual void OnGroupExpandedChanged()
+        {
+            LayoutNeeded();
         }
     }
 }

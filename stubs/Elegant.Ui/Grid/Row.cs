@@ -20,8 +20,11 @@ namespace Elegant.Ui.Grid
             _gridControl = gridControl;
         }
 
-        /// <summary>The row's place among the grid's rows as shown.</summary>
+        /// <summary>The row's place: among the data items in their order (bound and virtual grids) or in Rows.</summary>
         public int Index { get; internal set; }
+
+        /// <summary>The row's place among the rows as shown, group rows included.</summary>
+        internal int DisplayIndex { get; set; }
 
         public object Tag { get; set; }
 
@@ -51,6 +54,27 @@ namespace Elegant.Ui.Grid
         }
     }
 
+    /// <summary>A row heading a group: its text across the row; in a bound grid it holds the group's rows.</summary>
+    public class GroupRow : Row
+    {
+        internal GroupRow(GridControlBase gridControl)
+        {
+            SetGridControl(gridControl);
+            GroupRowCell = new GroupRowCell { Row = this };
+            Rows = new List<Row>();
+            Expanded = true;
+        }
+
+        public string Text { get; set; }
+        public GroupRowCell GroupRowCell { get; private set; }
+
+        /// <summary>Whether the group's rows are shown.</summary>
+        public bool Expanded { get; set; }
+
+        internal List<Row> Rows { get; private set; }
+        internal int Level { get; set; }
+    }
+
     /// <summary>The row of column headers.</summary>
     public class HeaderRow : Row
     {
@@ -77,7 +101,7 @@ namespace Elegant.Ui.Grid
             get
             {
                 Cell cell;
-                if (!_cells.TryGetValue(column, out cell) && _row.GridControl.AutoCreatesCells)
+                if (!_cells.TryGetValue(column, out cell) && (_row.GridControl.AutoCreatesCells || column is RowHeaderColumn))
                     cell = Add(_row.GridControl.GetCellType(_row, column), column);
                 return cell;
             }
@@ -92,11 +116,6 @@ namespace Elegant.Ui.Grid
             cell.Column = column;
             _cells[column] = cell;
             return cell;
-        }
-
-        internal void Clear()
-        {
-            _cells.Clear();
         }
 
         public IEnumerator GetEnumerator()

@@ -26,6 +26,21 @@ namespace Elegant.Ui.Grid
             return new DataRow(this, null);
         }
 
+        /// <summary>A new row whose cells hold the values, in the order of the columns.</summary>
+        public DataRow NewDataRow(object[] values)
+        {
+            DataRow row = NewDataRow();
+            for (int i = 0; i < values.Length && i < Columns.Count; i++)
+                row.AddNewCell(GetCellType(row, Columns[i]), Columns[i]).DataValue = values[i];
+            return row;
+        }
+
+        /// <summary>A new row showing a text across the grid, to add to Rows.</summary>
+        public GroupRow NewGroupRow()
+        {
+            return new GroupRow(this);
+        }
+
         internal override bool AutoCreatesCells
         {
             get { return AutoCreateCells; }
@@ -54,7 +69,7 @@ namespace Elegant.Ui.Grid
         private void Changed()
         {
             for (int i = 0; i < Count; i++)
-                this[i].Index = i;
+                this[i].Index = this[i].DisplayIndex = i;
             _gridControl.OnRowsChanged(row => row.Index >= 0 && row.Index < Count && this[row.Index] == row ? row : null);
         }
 

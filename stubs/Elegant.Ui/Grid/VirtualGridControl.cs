@@ -53,7 +53,7 @@ namespace Elegant.Ui.Grid
                 var e = new RowDataNeededEventArgs(index);
                 if (RowDataNeeded != null)
                     RowDataNeeded(this, e);
-                row = new DataRow(this, e.RowData) { Index = index };
+                row = new DataRow(this, e.RowData) { Index = index, DisplayIndex = index };
                 _rows[index] = row;
             }
             return row;

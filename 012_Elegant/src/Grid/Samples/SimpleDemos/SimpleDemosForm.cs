@@ -5,22 +5,9 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Elegant.Auxilary;
-using Elegant.Grid.Samples.SimpleDemos.ClickCounterDemo;
-using Elegant.Grid.Samples.SimpleDemos.ContactsDemo;
-using Elegant.Grid.Samples.SimpleDemos.CurrencyRatesDemo;
-using Elegant.Grid.Samples.SimpleDemos.EmployeesDemo;
-using Elegant.Grid.Samples.SimpleDemos.EnumsDemo;
-using Elegant.Grid.Samples.SimpleDemos.ExportDemo;
-using Elegant.Grid.Samples.SimpleDemos.GraphsDemo;
-using Elegant.Grid.Samples.SimpleDemos.IconsDemo;
-using Elegant.Grid.Samples.SimpleDemos.MultithreadingDemo;
-using Elegant.Grid.Samples.SimpleDemos.OverlayImageDemo;
-using Elegant.Grid.Samples.SimpleDemos.ProductPhotosDemo;
-using Elegant.Grid.Samples.SimpleDemos.ProgressBarAndColorPickerDemo;
-using Elegant.Grid.Samples.SimpleDemos.SearchDemo;
-using Elegant.Grid.Samples.SimpleDemos.SkinsAndButtonsDemo;
-using Elegant.Grid.Samples.SimpleDemos.VirtualModeDemo;
-using Elegant.Grid.Samples.SimpleDemos.WorkOrderDemo;
+using Elegant.Ui.Grid;
+using Elegant.Ui.Grid.Samples.SimpleDemos;
+using Elegant.Ui.Grid.Grid.Samples.SimpleDemos;
 
 namespace Elegant.Grid.Samples.SimpleDemos
 {

@@ -174,7 +174,7 @@ namespace Elegant.Ui.Grid.Samples.SimpleDemos
 			InitializeDataSource();
 			this.GridControl.SetDataBinding(_DataSource,"");
 			this.GridControl.CellStyles[typeof(ColorCellStyle)].AllowEdit = false;
-			this.GridControl.CellStyles[typeof(ColorCellStyle)].CustomContentViewerType = typeof(Elegant.Ui.Grid.RGBContentViewer);
+			this.GridControl.CellStyles[typeof(ColorCellStyle)].CustomContentViewerType = typeof(RGBContentViewer);
 			InitializeWorkers();
 
 		}

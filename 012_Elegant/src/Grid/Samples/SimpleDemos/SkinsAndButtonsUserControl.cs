@@ -6,20 +6,20 @@ namespace Elegant.Grid.Samples.SimpleDemos
 	using System.Windows.Forms;
 	using System.Data.OleDb;
 
-	public class ContactsUserControl : System.Windows.Forms.UserControl
+	public class SkinsAndButtonsUserControl : System.Windows.Forms.UserControl
 	{
-		private Elegant.Grid.Samples.SimpleDemos.AdventureWorks AdventureWorksDataSet;
+		private Elegant.Ui.Grid.Samples.SimpleDemos.AdventureWorks AdventureWorksDataSet;
 
 		private System.Data.OleDb.OleDbConnection DbConnection;
-		private Elegant.Grid.BoundGridControl ContactGridControl;
-		private Elegant.Grid.ExpandCellButtonStyle expandCellButtonStyle2;
-		private Elegant.Grid.EllipsisCellButtonStyle ellipsisCellButtonStyle2;
-		private Elegant.Grid.DropDownCellButtonStyle dropDownCellButtonStyle2;
-		private Elegant.Grid.CheckBoxCellButtonStyle checkBoxCellButtonStyle2;
-		private Elegant.Grid.TextCellButtonStyle textCellButtonStyle2;
+		private Elegant.Ui.Grid.BoundGridControl ContactGridControl;
+		private Elegant.Ui.Grid.ExpandCellButtonStyle expandCellButtonStyle2;
+		private Elegant.Ui.Grid.EllipsisCellButtonStyle ellipsisCellButtonStyle2;
+		private Elegant.Ui.Grid.DropDownCellButtonStyle dropDownCellButtonStyle2;
+		private Elegant.Ui.Grid.CheckBoxCellButtonStyle checkBoxCellButtonStyle2;
+		private Elegant.Ui.Grid.TextCellButtonStyle textCellButtonStyle2;
 
-		private Elegant.Grid.ColumnHeaderCellStyle columnHeaderCellStyle2;
-		private Elegant.Grid.CellStyle cellStyle1;
+		private Elegant.Ui.Grid.ColumnHeaderCellStyle columnHeaderCellStyle2;
+		private Elegant.Ui.Grid.CellStyle cellStyle1;
 
 		/// <summary>
 		/// Only an insert command is set, so Update can write new rows only.
@@ -28,30 +28,30 @@ namespace Elegant.Grid.Samples.SimpleDemos
 		private System.Data.OleDb.OleDbCommand oleDbSelectCommand1;
 		private System.Data.OleDb.OleDbCommand oleDbInsertCommand1;
 
-		private Elegant.Grid.Column FirstNameColumn;
-		private Elegant.Grid.Column MiddleNameColumn;
-		private Elegant.Grid.Column LastNameColumn;
-		private Elegant.Grid.Column EmailAddressColumn;
-		private Elegant.Grid.TextCellStyle textCellStyle1;
+		private Elegant.Ui.Grid.Column FirstNameColumn;
+		private Elegant.Ui.Grid.Column MiddleNameColumn;
+		private Elegant.Ui.Grid.Column LastNameColumn;
+		private Elegant.Ui.Grid.Column EmailAddressColumn;
+		private Elegant.Ui.Grid.TextCellStyle textCellStyle1;
 
-		private Elegant.Grid.Column EmailPromotionColumn;
+		private Elegant.Ui.Grid.Column EmailPromotionColumn;
 		/// <summary>
 		/// Maximum is 2, so an EmailPromotion of 1 draws a half-filled bar and 2 a full one.
 		/// </summary>
-		private Elegant.Grid.ProgressBarCellStyle progressBarCellStyle1;
+		private Elegant.Ui.Grid.ProgressBarCellStyle progressBarCellStyle1;
 
-		private Elegant.Grid.Column PhoneColumn;
+		private Elegant.Ui.Grid.Column PhoneColumn;
 		/// <summary>
 		/// With SortGroupCount at 1, this last-name rule also forms the group rows.
 		/// </summary>
-		private Elegant.Grid.SortRule sortRule1;
-		private Elegant.Grid.GroupRowCellStyle groupRowCellStyle1;
+		private Elegant.Ui.Grid.SortRule sortRule1;
+		private Elegant.Ui.Grid.GroupRowCellStyle groupRowCellStyle1;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
-		public ContactsUserControl()
+		public SkinsAndButtonsUserControl()
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
@@ -80,26 +80,26 @@ namespace Elegant.Grid.Samples.SimpleDemos
 		private void InitializeComponent()
 		{
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(
-                typeof(ContactsUserControl));
-            this.ContactGridControl = new Elegant.Grid.BoundGridControl();
-            this.FirstNameColumn = new Elegant.Grid.Column();
-            this.MiddleNameColumn = new Elegant.Grid.Column();
-            this.LastNameColumn = new Elegant.Grid.Column();
-            this.EmailAddressColumn = new Elegant.Grid.Column();
-            this.textCellStyle1 = new Elegant.Grid.TextCellStyle();
-            this.EmailPromotionColumn = new Elegant.Grid.Column();
-            this.progressBarCellStyle1 = new Elegant.Grid.ProgressBarCellStyle();
-            this.PhoneColumn = new Elegant.Grid.Column();
-            this.AdventureWorksDataSet = new Elegant.Grid.Samples.SimpleDemos.AdventureWorks();
-            this.expandCellButtonStyle2 = new Elegant.Grid.ExpandCellButtonStyle();
-            this.ellipsisCellButtonStyle2 = new Elegant.Grid.EllipsisCellButtonStyle();
-            this.dropDownCellButtonStyle2 = new Elegant.Grid.DropDownCellButtonStyle();
-            this.checkBoxCellButtonStyle2 = new Elegant.Grid.CheckBoxCellButtonStyle();
-            this.textCellButtonStyle2 = new Elegant.Grid.TextCellButtonStyle();
-            this.columnHeaderCellStyle2 = new Elegant.Grid.ColumnHeaderCellStyle();
-            this.cellStyle1 = new Elegant.Grid.CellStyle();
-            this.sortRule1 = new Elegant.Grid.SortRule(this.LastNameColumn, Elegant.Grid.SortDirection.Ascending);
-            this.groupRowCellStyle1 = new Elegant.Grid.GroupRowCellStyle();
+                typeof(SkinsAndButtonsUserControl));
+            this.ContactGridControl = new Elegant.Ui.Grid.BoundGridControl();
+            this.FirstNameColumn = new Elegant.Ui.Grid.Column();
+            this.MiddleNameColumn = new Elegant.Ui.Grid.Column();
+            this.LastNameColumn = new Elegant.Ui.Grid.Column();
+            this.EmailAddressColumn = new Elegant.Ui.Grid.Column();
+            this.textCellStyle1 = new Elegant.Ui.Grid.TextCellStyle();
+            this.EmailPromotionColumn = new Elegant.Ui.Grid.Column();
+            this.progressBarCellStyle1 = new Elegant.Ui.Grid.ProgressBarCellStyle();
+            this.PhoneColumn = new Elegant.Ui.Grid.Column();
+            this.AdventureWorksDataSet = new Elegant.Ui.Grid.Samples.SimpleDemos.AdventureWorks();
+            this.expandCellButtonStyle2 = new Elegant.Ui.Grid.ExpandCellButtonStyle();
+            this.ellipsisCellButtonStyle2 = new Elegant.Ui.Grid.EllipsisCellButtonStyle();
+            this.dropDownCellButtonStyle2 = new Elegant.Ui.Grid.DropDownCellButtonStyle();
+            this.checkBoxCellButtonStyle2 = new Elegant.Ui.Grid.CheckBoxCellButtonStyle();
+            this.textCellButtonStyle2 = new Elegant.Ui.Grid.TextCellButtonStyle();
+            this.columnHeaderCellStyle2 = new Elegant.Ui.Grid.ColumnHeaderCellStyle();
+            this.cellStyle1 = new Elegant.Ui.Grid.CellStyle();
+            this.sortRule1 = new Elegant.Ui.Grid.SortRule(this.LastNameColumn, Elegant.Ui.Grid.SortDirection.Ascending);
+            this.groupRowCellStyle1 = new Elegant.Ui.Grid.GroupRowCellStyle();
             this.ContactDataAdapter = new System.Data.OleDb.OleDbDataAdapter();
             this.oleDbInsertCommand1 = new System.Data.OleDb.OleDbCommand();
             this.DbConnection = new System.Data.OleDb.OleDbConnection();
@@ -110,17 +110,17 @@ namespace Elegant.Grid.Samples.SimpleDemos
             // 
             // ContactGridControl
             // 
-            this.ContactGridControl.CellButtonStyles.AddRange(new Elegant.Grid.CellButtonStyle[] {
+            this.ContactGridControl.CellButtonStyles.AddRange(new Elegant.Ui.Grid.CellButtonStyle[] {
             this.expandCellButtonStyle2,
             this.ellipsisCellButtonStyle2,
             this.dropDownCellButtonStyle2,
             this.checkBoxCellButtonStyle2,
             this.textCellButtonStyle2});
-            this.ContactGridControl.CellStyles.AddRange(new Elegant.Grid.CellStyle[] {
+            this.ContactGridControl.CellStyles.AddRange(new Elegant.Ui.Grid.CellStyle[] {
             this.columnHeaderCellStyle2,
             this.cellStyle1,
             this.groupRowCellStyle1});
-            this.ContactGridControl.Columns.AddRange(new Elegant.Grid.Column[] {
+            this.ContactGridControl.Columns.AddRange(new Elegant.Ui.Grid.Column[] {
             this.FirstNameColumn,
             this.MiddleNameColumn,
             this.LastNameColumn,
@@ -261,7 +261,7 @@ namespace Elegant.Grid.Samples.SimpleDemos
             this.ContactGridControl.ShowVerticalScrollBarButtons = true;
             this.ContactGridControl.Size = new System.Drawing.Size(616, 536);
             this.ContactGridControl.SortGroupCount = 1;
-            this.ContactGridControl.SortRules.AddRange(new Elegant.Grid.SortRule[] {
+            this.ContactGridControl.SortRules.AddRange(new Elegant.Ui.Grid.SortRule[] {
             this.sortRule1});
             this.ContactGridControl.TabIndex = 0;
             this.ContactGridControl.VerticalScrollBarEnabled = false;
@@ -324,7 +324,7 @@ namespace Elegant.Grid.Samples.SimpleDemos
             // 
             // EmailAddressColumn
             // 
-            this.EmailAddressColumn.CellStyles.AddRange(new Elegant.Grid.CellStyle[] {
+            this.EmailAddressColumn.CellStyles.AddRange(new Elegant.Ui.Grid.CellStyle[] {
             this.textCellStyle1});
             this.EmailAddressColumn.DataPropertyName = "EmailAddress";
             this.EmailAddressColumn.HeaderText = "Email Address";
@@ -338,9 +338,9 @@ namespace Elegant.Grid.Samples.SimpleDemos
             // 
             // EmailPromotionColumn
             // 
-            this.EmailPromotionColumn.CellStyles.AddRange(new Elegant.Grid.CellStyle[] {
+            this.EmailPromotionColumn.CellStyles.AddRange(new Elegant.Ui.Grid.CellStyle[] {
             this.progressBarCellStyle1});
-            this.EmailPromotionColumn.CellType = typeof(Elegant.Grid.ProgressBarCell);
+            this.EmailPromotionColumn.CellType = typeof(Elegant.Ui.Grid.ProgressBarCell);
             this.EmailPromotionColumn.DataPropertyName = "EmailPromotion";
             this.EmailPromotionColumn.HeaderText = "Email Promotion";
             this.EmailPromotionColumn.MappingDisplayDataMember = null;
@@ -475,7 +475,7 @@ namespace Elegant.Grid.Samples.SimpleDemos
             // sortRule1
             // 
             this.sortRule1.Column = this.LastNameColumn;
-            this.sortRule1.Direction = Elegant.Grid.SortDirection.Ascending;
+            this.sortRule1.Direction = Elegant.Ui.Grid.SortDirection.Ascending;
             // 
             // ContactDataAdapter
             // 
@@ -539,10 +539,10 @@ namespace Elegant.Grid.Samples.SimpleDemos
                 "ne, rowguid, Suffix, Title FROM Contact";
             this.oleDbSelectCommand1.Connection = this.DbConnection;
             // 
-            // ContactsUserControl
+            // SkinsAndButtonsUserControl
             // 
             this.Controls.Add(this.ContactGridControl);
-            this.Name = "ContactsUserControl";
+            this.Name = "SkinsAndButtonsUserControl";
             this.Size = new System.Drawing.Size(616, 536);
             this.Load += new System.EventHandler(this.ContactUserControl_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ContactGridControl)).EndInit();
