@@ -3,7 +3,8 @@
 // System.Data's; they silence CS0436), it hands every call on to SQLite through Mono.Data.Sqlite. The
 // given SQL stays as written; what Jet does differently is done here: the Jet connection string's Data
 // Source is the SQLite file (which must exist, as a Jet database must), "SELECT TOP n" reads the first n
-// rows, and a whole number read by ExecuteScalar is an Int32, as Jet's COUNT is.
+// rows, a column named Index is read as a column, and a whole number read by ExecuteScalar is an Int32, as Jet's
+// COUNT is.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -120,6 +121,8 @@ namespace System.Data.OleDb
     public sealed class OleDbCommand : DbCommand
     {
         private static readonly Regex Top = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        // A column named Index, which SQLite reads as a keyword unless it is bracketed.
+        private static readonly Regex IndexColumn = new Regex(@"(?<![\[\w])Index(?![\]\w])");
 
         private readonly OleDbParameterCollection _parameters = new OleDbParameterCollection();
 
@@ -161,6 +164,7 @@ namespace System.Data.OleDb
             Match top = Top.Match(text);
             if (top.Success)
                 text = "SELECT " + top.Groups[2].Value.TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[1].Value;
+            text = IndexColumn.Replace(text, "[Index]");
             var command = new SqliteCommand(text, Connection.SqliteConnection);
             foreach (OleDbParameter parameter in _parameters)
                 command.Parameters.Add(new SqliteParameter { Value = parameter.Value ?? DBNull.Value });

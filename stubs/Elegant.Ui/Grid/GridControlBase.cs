@@ -503,11 +503,22 @@ namespace Elegant.Ui.Grid
                 return value;
             foreach (object item in list)
             {
-                object from = GetMember(item, fromMember);
-                if (Equals(from, value) || (from != null && value != null && from.ToString() == value.ToString()))
+                if (SameValue(GetMember(item, fromMember), value))
                     return GetMember(item, toMember);
             }
             return null;
+        }
+
+        /// <summary>Whether two values are the same: equal, the same text, or an enum and its number.</summary>
+        private static bool SameValue(object a, object b)
+        {
+            if (Equals(a, b))
+                return true;
+            if (a == null || b == null)
+                return false;
+            if ((a is Enum || b is Enum) && a is IConvertible && b is IConvertible && !(a is string) && !(b is string))
+                return Convert.ToInt64(a) == Convert.ToInt64(b);
+            return a.ToString() == b.ToString();
         }
 
         internal static object GetMember(object item, string member)
@@ -547,6 +558,12 @@ namespace Elegant.Ui.Grid
             }
             if (own != null)
                 style.MergeFrom(own);
+            // Where no style sets them, text takes the grid's font and colour.
+            var text = style as TextCellStyle;
+            if (text != null && text.TextFont == null)
+                text.TextFont = Font;
+            if (text != null && text.TextColor.IsEmpty)
+                text.TextColor = ForeColor;
             return style;
         }
 
@@ -554,6 +571,9 @@ namespace Elegant.Ui.Grid
         internal CellStyle GetPaintStyle(Cell cell)
         {
             CellStyle style = cell.GetInheritedStyleClone();
+            // The events are raised for the rows' cells, not for the column headers.
+            if (cell is ColumnHeaderCell)
+                return style;
             if (CellStyleCreated != null)
                 CellStyleCreated(this, new CellStyleEventArgs(cell, style));
             var e = new ModifyCellStyleEventArgs(cell, style);
@@ -1287,27 +1307,54 @@ namespace Elegant.Ui.Grid
             base.OnPaint(e);
         }
 
+        private Image _translucentOverlay;
+        private Image _translucentOverlaySource;
+        private double _translucentOverlayOpacity;
+
+        /// <summary>
+        /// The overlay image with its opacity in each pixel's alpha (libgdiplus darkens rather than blends an
+        /// image drawn through a colour matrix), made again when the image or the opacity changes.
+        /// </summary>
+        private Image TranslucentOverlay()
+        {
+            double opacity = Math.Max(0, Math.Min(1, _overlayImageOpacity));
+            if (_translucentOverlay != null && _translucentOverlaySource == _overlayImage && _translucentOverlayOpacity == opacity)
+                return _translucentOverlay;
+            var bitmap = new Bitmap(_overlayImage.Width, _overlayImage.Height, PixelFormat.Format32bppArgb);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                graphics.DrawImage(_overlayImage, 0, 0, _overlayImage.Width, _overlayImage.Height);
+            BitmapData data = bitmap.LockBits(new Rectangle(Point.Empty, bitmap.Size), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
+            var pixels = new byte[data.Stride * data.Height];
+            System.Runtime.InteropServices.Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+            for (int i = 3; i < pixels.Length; i += 4)
+                pixels[i] = (byte)(pixels[i] * opacity);
+            System.Runtime.InteropServices.Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+            bitmap.UnlockBits(data);
+            if (_translucentOverlay != null)
+                _translucentOverlay.Dispose();
+            _translucentOverlay = bitmap;
+            _translucentOverlaySource = _overlayImage;
+            _translucentOverlayOpacity = opacity;
+            return bitmap;
+        }
+
         private void PaintOverlayImage(Graphics graphics, Rectangle bounds)
         {
-            using (var attributes = new ImageAttributes())
+            Image image = TranslucentOverlay();
+            Size size = image.Size;
+            if (_overlayImageDrawMethod == ImageDrawMethod.Stretch)
             {
-                attributes.SetColorMatrix(new ColorMatrix { Matrix33 = (float)Math.Max(0, Math.Min(1, _overlayImageOpacity)) });
-                var source = new Rectangle(Point.Empty, _overlayImage.Size);
-                if (_overlayImageDrawMethod == ImageDrawMethod.Stretch)
-                {
-                    graphics.DrawImage(_overlayImage, bounds, 0, 0, source.Width, source.Height, GraphicsUnit.Pixel, attributes);
-                }
-                else if (_overlayImageDrawMethod == ImageDrawMethod.Tile)
-                {
-                    for (int y = bounds.Top; y < bounds.Bottom; y += source.Height)
-                        for (int x = bounds.Left; x < bounds.Right; x += source.Width)
-                            graphics.DrawImage(_overlayImage, new Rectangle(x, y, source.Width, source.Height), 0, 0, source.Width, source.Height, GraphicsUnit.Pixel, attributes);
-                }
-                else
-                {
-                    var target = new Rectangle(bounds.Left + (bounds.Width - source.Width) / 2, bounds.Top + (bounds.Height - source.Height) / 2, source.Width, source.Height);
-                    graphics.DrawImage(_overlayImage, target, 0, 0, source.Width, source.Height, GraphicsUnit.Pixel, attributes);
-                }
+                graphics.DrawImage(image, bounds);
+            }
+            else if (_overlayImageDrawMethod == ImageDrawMethod.Tile)
+            {
+                for (int y = bounds.Top; y < bounds.Bottom; y += size.Height)
+                    for (int x = bounds.Left; x < bounds.Right; x += size.Width)
+                        graphics.DrawImage(image, new Rectangle(x, y, size.Width, size.Height));
+            }
+            else
+            {
+                graphics.DrawImage(image, new Rectangle(bounds.Left + (bounds.Width - size.Width) / 2, bounds.Top + (bounds.Height - size.Height) / 2, size.Width, size.Height));
             }
         }
 

@@ -21,6 +21,8 @@ namespace Elegant.Ui.Grid.Samples.SimpleDemos
       Minimum = 0;
       Maximum = 100;
       AutoSize = false;
+      // The grid hears the slider's changes through ICellEditor.ValueChanged.
+      base.ValueChanged += delegate { if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
       // Starts hidden; Activate shows it over the cell being edited.
       Hide();
     }
