@@ -89,13 +89,16 @@ namespace Elegant.Ui
             get { return false; }
         }
 
-        public new event SliderValueChangedEventHandler ValueChanged;
-
-        protected override void OnValueChanged(EventArgs e)
+        public Slider()
         {
-            base.OnValueChanged(e);
-            if (ValueChanged != null)
-                ValueChanged(this, new SliderValueChangedEventArgs());
+            // Mono's TrackBar raises its event without calling OnValueChanged.
+            base.ValueChanged += delegate
+            {
+                if (ValueChanged != null)
+                    ValueChanged(this, new SliderValueChangedEventArgs());
+            };
         }
+
+        public new event SliderValueChangedEventHandler ValueChanged;
     }
 }

@@ -105,8 +105,9 @@ namespace Elegant.Ui.Grid
 
         private readonly VScrollBar _verticalScrollBar = new VScrollBar();
         private readonly HeaderRow _headerRow;
-        private readonly List<Row> _visibleRows = new List<Row>();
-        private readonly Dictionary<Row, Rectangle> _rowBounds = new Dictionary<Row, Rectangle>();
+        // Replaced, never changed, by the layout: other threads may read them while the grid paints.
+        private List<Row> _visibleRows = new List<Row>();
+        private Dictionary<Row, Rectangle> _rowBounds = new Dictionary<Row, Rectangle>();
         private readonly HashSet<Row> _selectedRows = new HashSet<Row>();
         private readonly Dictionary<Column, Cell> _headerCells = new Dictionary<Column, Cell>();
         private Row _focusedRow;
@@ -755,15 +756,16 @@ namespace Elegant.Ui.Grid
 
         internal void EnsureLayout()
         {
-            if (!_layoutNeeded)
+            // Only the grid's own thread lays it out; other threads see the last layout.
+            if (!_layoutNeeded || InvokeRequired)
                 return;
             _layoutNeeded = false;
             int count = DisplayRowCount;
             _firstVisibleRowIndex = Math.Max(0, Math.Min(_firstVisibleRowIndex, count - 1));
 
             // Rows from the first visible one down to the bottom edge.
-            _visibleRows.Clear();
-            _rowBounds.Clear();
+            var visibleRows = new List<Row>();
+            var rowBounds = new Dictionary<Row, Rectangle>();
             int top = HeaderHeight;
             int fullyVisible = 0;
             for (int index = _firstVisibleRowIndex; index < count && top < ClientSize.Height; index++)
@@ -771,8 +773,8 @@ namespace Elegant.Ui.Grid
                 Row row = GetDisplayRow(index);
                 row.DisplayIndex = index;
                 int height = MeasureRowHeight(row);
-                _visibleRows.Add(row);
-                _rowBounds[row] = new Rectangle(0, top, 0, height);
+                visibleRows.Add(row);
+                rowBounds[row] = new Rectangle(0, top, 0, height);
                 top += height + CellHorizontalBorderHeight;
                 if (top <= ClientSize.Height)
                     fullyVisible++;
@@ -809,11 +811,13 @@ namespace Elegant.Ui.Grid
                 column.ActualWidth = Math.Max(0, columnWidth);
                 left += column.ActualWidth;
             }
-            foreach (Row row in _visibleRows)
+            foreach (Row row in visibleRows)
             {
-                Rectangle bounds = _rowBounds[row];
-                _rowBounds[row] = new Rectangle(0, bounds.Top, Math.Max(left, 0) - HorizontalOffset, bounds.Height);
+                Rectangle bounds = rowBounds[row];
+                rowBounds[row] = new Rectangle(0, bounds.Top, Math.Max(left, 0) - HorizontalOffset, bounds.Height);
             }
+            _rowBounds = rowBounds;
+            _visibleRows = visibleRows;
         }
 
         internal Rectangle GetRowBounds(Row row)
@@ -850,11 +854,24 @@ namespace Elegant.Ui.Grid
             }
         }
 
+        /// <summary>
+        /// Invalidates the area; called from another thread, as Windows allows, it is passed to the grid's
+        /// thread, because Mono's Invalidate is not safe off it.
+        /// </summary>
+        public new void Invalidate(Rectangle rc)
+        {
+            if (!InvokeRequired)
+                base.Invalidate(rc);
+            else if (IsHandleCreated && !IsDisposed)
+                BeginInvoke(new Action<Rectangle>(base.Invalidate), rc);
+        }
+
         /// <summary>The index-th row shown from the top.</summary>
         public Row GetVisibleRow(int index)
         {
             EnsureLayout();
-            return index >= 0 && index < _visibleRows.Count ? _visibleRows[index] : null;
+            List<Row> rows = _visibleRows;
+            return index >= 0 && index < rows.Count ? rows[index] : null;
         }
 
         /// <summary>Scrolls so that the row at the index is fully shown.</summary>
