@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace Elegant.Ui.RibbonTheme.System
 {
+    using ButtonState = global::System.Windows.Forms.ButtonState;
     /// <summary>
     /// Button face of a collapsed ribbon group. Subclasses pick the visual state, and a contextual
     /// tab colour may be painted over the face.

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace Elegant.Ui.RibbonTheme.System
 {
+    using ButtonState = global::System.Windows.Forms.ButtonState;
     /// <summary>
     /// Collapsed group face shown while its drop-down is open, drawn as a pushed button.
     /// </summary>

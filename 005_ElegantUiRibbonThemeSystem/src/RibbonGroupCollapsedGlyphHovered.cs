@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace Elegant.Ui.RibbonTheme.System
 {
+    using ButtonState = global::System.Windows.Forms.ButtonState;
     /// <summary>
     /// Collapsed group face under the mouse. It is hot when themed; the classic look has no hot
     /// state, so it falls back to normal.

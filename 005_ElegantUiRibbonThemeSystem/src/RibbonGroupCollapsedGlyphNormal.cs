@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace Elegant.Ui.RibbonTheme.System
 {
+    using ButtonState = global::System.Windows.Forms.ButtonState;
     /// <summary>
     /// Collapsed group face at rest, drawn as a normal button in both paths.
     /// </summary>

@@ -14,6 +14,24 @@ namespace Elegant.Ui
 
     public static class SkinManager
     {
+        // The loaded theme's skins and glyphs by id: here a plain default theme with the ids the themes read.
+        private static readonly System.Collections.Generic.Dictionary<string, ControlSkin> _skins = new System.Collections.Generic.Dictionary<string, ControlSkin>
+        {
+            { "CheckBox.SmallImage", new CheckBoxSkin { CheckSize = new System.Drawing.Size(13, 13) } },
+            { "ApplicationMenu", new ApplicationMenuSkin { Padding = new System.Windows.Forms.Padding(2) } },
+        };
+
+        public static ControlSkin GetSkin(string id)
+        {
+            return _skins[id];
+        }
+
+        /// <summary>The glyph of the id: check marks fill with the text colour, other ids are empty.</summary>
+        public static Glyph GetGlyph(string id)
+        {
+            return id.EndsWith(".Check") ? new Glyph(System.Drawing.SystemColors.ControlText) : Glyph.Empty;
+        }
+
         public static void LoadEmbeddedTheme(EmbeddedTheme theme, Product product)
         {
         }
