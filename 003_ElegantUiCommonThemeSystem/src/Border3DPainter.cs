@@ -10,11 +10,12 @@ namespace Elegant.Ui.Common.Theme.System
     {
         public static void Draw(global::System.Windows.Forms.Control control, Graphics g, Rectangle bounds, Border3DStyle style)
         {
-            Draw(control, g, bounds, style, (int)Border3DSide.All);
+            Draw(control, g, bounds, style, (int)(Border3DSide.Left | Border3DSide.Top | Border3DSide.Right | Border3DSide.Bottom));
         }
 
         /// <summary>
-        /// Draws only the sides given, as Border3DSide flags (for example 10 = top and bottom).
+        /// Draws only the sides given, as Border3DSide flags (for example 10 = top and bottom); the
+        /// middle is left as it is.
         /// </summary>
         public static void Draw(global::System.Windows.Forms.Control control, Graphics g, Rectangle bounds, Border3DStyle style, int sides)
         {
