@@ -15,7 +15,7 @@ namespace Elegant.Ui
         WindowCloseButton = 18, WindowCloseButtonPart = 18, WindowRestoreButton = 21, WindowRestoreButtonPart = 21,
         WindowHelpButton = 23,
         MenuPopupBackground = 9, PopupBackground = 9, MenuPopupBorders = 10, PopupBorders = 10, MenuPopupCheck = 11,
-        MenuCheckboxPart = 11, MenuPopupCheckBackground = 12, MenuCheckboxBackgroundPart = 12, MenuPopupGutter = 13,
+        MenuCheckboxPart = 11, MenuCheckboxBackgroundPart = 12, MenuPopupGutter = 13,
         MenuPopupImageBox = 13, MenuPopupItem = 14, MenuPopupItemPart = 14, MenuPopupSeparator = 15, MenuPopupCheckGlyph = 16,
         ArrowPart = 16, NavigationBarButton = 14,
         Button = 1, ButtonPushButton = 1, PushButton = 1, RadioButton = 2, CheckBox = 3, Standard = 1, TooltipStandard = 1,

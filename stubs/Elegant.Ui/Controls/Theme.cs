@@ -261,7 +261,6 @@ namespace Elegant.Ui.CommonFiles
     public static class Orientation
     {
         public const System.Windows.Forms.Orientation Horizontal = System.Windows.Forms.Orientation.Horizontal;
-        public const System.Windows.Forms.Orientation Vertical = System.Windows.Forms.Orientation.Vertical;
     }
 
     /// <summary>The slider's tick style, named here for theme code that does not import WinForms.</summary>
@@ -269,7 +268,6 @@ namespace Elegant.Ui.CommonFiles
     {
         public const System.Windows.Forms.TickStyle None = System.Windows.Forms.TickStyle.None;
         public const System.Windows.Forms.TickStyle TopLeft = System.Windows.Forms.TickStyle.TopLeft;
-        public const System.Windows.Forms.TickStyle BottomRight = System.Windows.Forms.TickStyle.BottomRight;
         public const System.Windows.Forms.TickStyle Both = System.Windows.Forms.TickStyle.Both;
     }
 
