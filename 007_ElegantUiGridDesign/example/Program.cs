@@ -85,18 +85,18 @@ namespace DesignerHostExample
         /// <summary>A form on a design surface with a grid bound to a table of products.</summary>
         public static Designed Create()
         {
-            var designed = new Designed { Surface = new DesignSurface() };
+            Designed designed = new Designed { Surface = new DesignSurface() };
             designed.Surface.BeginLoad(typeof(Form));
             designed.Host = (IDesignerHost)designed.Surface.GetService(typeof(IDesignerHost));
-            var services = (IServiceContainer)designed.Surface.GetService(typeof(IServiceContainer));
+            IServiceContainer services = (IServiceContainer)designed.Surface.GetService(typeof(IServiceContainer));
             services.AddService(typeof(IUIService), new UIService());
             services.RemoveService(typeof(INameCreationService));
             services.AddService(typeof(INameCreationService), new NameCreationService(designed.Host.Container));
-            var form = (Form)designed.Host.RootComponent;
+            Form form = (Form)designed.Host.RootComponent;
             designed.Grid = (BoundGridControl)designed.Host.CreateComponent(typeof(BoundGridControl), "ProductsGrid");
             designed.Grid.Size = new Size(400, 200);
             form.Controls.Add(designed.Grid);
-            var products = new DataTable("Products");
+            DataTable products = new DataTable("Products");
             products.Columns.Add("Name", typeof(string));
             products.Columns.Add("Price", typeof(decimal));
             products.Columns.Add("Stock", typeof(int));
@@ -138,7 +138,7 @@ namespace DesignerHostExample
 
             int invalidated = 0;
             designed.Grid.Invalidated += delegate { invalidated++; };
-            var columns = designed.Grid.Columns.Cast<Column>().Reverse().ToArray();
+            Column[] columns = designed.Grid.Columns.Cast<Column>().Reverse().ToArray();
             new ColumnEdits().Apply(designed.Grid.Columns, columns);
             Console.WriteLine("Columns editor: " + string.Join(", ", designed.Grid.Columns.Cast<Column>().Select(c => c.HeaderText)) +
                 " applied with " + invalidated + " repaint(s)");

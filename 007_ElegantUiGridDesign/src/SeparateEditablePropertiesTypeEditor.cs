@@ -20,12 +20,12 @@ namespace Elegant.Ui.Grid.Design
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            var editorService = provider == null ? null : (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+            IWindowsFormsEditorService editorService = provider == null ? null : (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
             if (context == null || context.Instance == null || context.PropertyDescriptor == null || editorService == null)
                 return value;
-            using (var form = new Form { Text = context.PropertyDescriptor.Name, Width = 360, Height = 400 })
+            using (Form form = new Form { Text = context.PropertyDescriptor.Name, Width = 360, Height = 400 })
             {
-                var grid = new PropertyGrid { Dock = DockStyle.Fill };
+                PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill };
                 grid.SelectedObject = new GroupedProperties(context.Instance, context.PropertyDescriptor.Name);
                 form.Controls.Add(grid);
                 editorService.ShowDialog(form);

@@ -24,10 +24,10 @@ namespace Elegant.Ui.Grid.Design
         /// <summary>The real properties of the component that carry this property's attribute.</summary>
         public static PropertyDescriptor[] GetGroupedProperties(object component, string virtualPropertyName)
         {
-            var grouped = new List<PropertyDescriptor>();
+            List<PropertyDescriptor> grouped = new List<PropertyDescriptor>();
             foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(component.GetType()))
             {
-                var attribute = (SeparateEditableAttribute)property.Attributes[typeof(SeparateEditableAttribute)];
+                SeparateEditableAttribute attribute = (SeparateEditableAttribute)property.Attributes[typeof(SeparateEditableAttribute)];
                 if (attribute != null && attribute.VirtualPropertyName == virtualPropertyName)
                     grouped.Add(property);
             }
@@ -40,7 +40,7 @@ namespace Elegant.Ui.Grid.Design
 
         public override object GetValue(object component)
         {
-            var names = new List<string>();
+            List<string> names = new List<string>();
             foreach (PropertyDescriptor property in GetGroupedProperties(component, _attribute.VirtualPropertyName))
                 names.Add(property.Name);
             return "(" + string.Join(", ", names.ToArray()) + ")";

@@ -25,11 +25,6 @@ namespace AMS.Profile
             _fileName = fileName;
         }
 
-        public string Name
-        {
-            get { return _fileName; }
-        }
-
         private XmlDocument Load()
         {
             var document = new XmlDocument();

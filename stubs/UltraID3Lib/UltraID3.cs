@@ -1,4 +1,4 @@
-// Stand-in for HundredMilesSoftware's UltraID3Lib, which no registry serves: only the members the Media
+// Stand-in for the UltraID3Lib tag reader, which no registry serves: only the members the Media
 // Player calls. Read hands on to TagLibSharp, which reads the file's real tags; it throws for a file it
 // cannot read. A tag that is missing reads as "".
 using System;

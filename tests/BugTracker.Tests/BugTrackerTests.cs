@@ -42,13 +42,17 @@ namespace BugTracker.Tests
             Environment.CurrentDirectory = _oldDirectory;
         }
 
-        private object Sql(string sql)
+        private object Sql(string sql, params object[] values)
         {
             using (var connection = new SqliteConnection("Data Source=" + _database))
             {
                 connection.Open();
                 using (var command = new SqliteCommand(sql, connection))
+                {
+                    for (int i = 0; i < values.Length; i++)
+                        command.Parameters.AddWithValue("@p" + i, values[i]);
                     return command.ExecuteScalar();
+                }
             }
         }
 
@@ -126,7 +130,8 @@ namespace BugTracker.Tests
 
             Edit(BugCell(2, "DescriptionColumn"), editor => editor.Text = "Printing fails");
             Edit(BugCell(2, "BugTypeColumn"), editor => ((ComboBox)editor).SelectedItem = "Wrong result");
-            Edit(BugCell(2, "SeverityColumn"), editor => ((NumericUpDown)editor).Value = 8);
+            // One digit typed over the new record's 0.
+            Edit(BugCell(2, "SeverityColumn"), editor => editor.Text = "8");
             Edit(BugCell(2, "BugModuleColumn"), editor => ((ComboBox)editor).SelectedItem = "Reporting");
             Assert.Equal("Printing fails", added.Description);
             Assert.Equal("0b7e4f8e-3c1a-4d2b-8f61-5e2a9c4d1b02", added["TypeId"]);
@@ -182,7 +187,7 @@ namespace BugTracker.Tests
         {
             BugCell(0, "DescriptionColumn").DisplayValue = "Flickers on resize";
             Field<MenuItem>("SynchronizeMenuItem").PerformClick();
-            Assert.Equal("Flickers on resize", Sql("SELECT Description FROM BugRecords WHERE Severity = 2"));
+            Assert.Equal("Flickers on resize", Sql("SELECT Description FROM BugRecords WHERE Severity = @p0", 2));
             Assert.Equal(5, Bugs.VisibleItemCount);
 
             BugCell(1, "DescriptionColumn").DisplayValue = "Crashes on empty save";
@@ -209,7 +214,7 @@ namespace BugTracker.Tests
                 Field<MenuItem>("OptionsMenuItem").PerformClick();
                 Assert.Single(answers.Seen);
             }
-            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM Modules WHERE Description = 'Printing'"));
+            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM Modules WHERE Description = @p0", "Printing"));
             Assert.Contains("Printing", Shown(Modules, Modules.Columns[0]));
 
             using (var answers = new ModalAnswers().Answer("Options", options =>

@@ -57,13 +57,20 @@ namespace MediaPlayer.Tests
         private string Status { get { return ModalAnswers.Field<Label>(_form, "StatusLabel").Text; } }
         private void Click(string button) { ModalAnswers.Call(ModalAnswers.Field<Control>(_form, button), "OnClick", EventArgs.Empty); }
 
+        // The Add Folder button, with the folder chosen in the dialog's tree and OK pressed; then the idle loader's passes.
         private void AddFolder()
         {
-            // What the folder dialog's OK runs: the recursive scan, with binding suspended.
-            Grid.SuspendBinding();
-            ModalAnswers.Call(_form, "AddFilesFromDirectory", _folder);
-            Grid.ResumeBinding();
-            for (int i = 0; i < 8; i++)
+            using (var answers = new ModalAnswers().Answer("Browse For Folder", form =>
+            {
+                var dialog = ModalAnswers.Field<FolderBrowserDialog>(form, "owner");
+                dialog.SelectedPath = _folder;
+                ModalAnswers.Field<Button>(dialog, "okButton").PerformClick();
+            }))
+            {
+                Click("AddDirectoryButton");
+                Assert.Single(answers.Seen);
+            }
+            for (int i = 0; i < 10; i++)
                 _form.TryToLoadId3();
         }
 
@@ -90,6 +97,8 @@ namespace MediaPlayer.Tests
         {
             ModalAnswers.Call(_form, "AddFilesToPlaylist", new object[] { new[] { Path.Combine(_folder, "b.mp3") } });
             Assert.Equal(new[] { "b.mp3" }, Names);
+            // Its tags are not loaded yet: the duration column, which names no data, is empty.
+            Assert.Null(Shown("b.mp3", 1));
             _form.Playlist.Rows.Clear();
             AddFolder();
             Assert.Equal(new[] { "a.mp3", "b.mp3", "c.mp3", "d.mp3" }, Names.OrderBy(n => n));

@@ -4,7 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Elegant.Tests;
 using Elegant.Ui.Grid;
 using Elegant.Ui.Grid.Grid.Samples.SimpleDemos;
 using Elegant.Ui.Grid.Samples.SimpleDemos;
@@ -86,6 +89,7 @@ namespace SimpleDemos.Tests
         {
             var demo = Show<OverlayImageUserControl>();
             var grid = Field<BoundGridControl>(demo, "OverlayImageGridControl");
+            Assert.Equal(Field<Elegant.Ui.Slider>(demo, "OverlayImageOpacitySlider").Value / 100.0, grid.OverlayImageOpacity, 3);
             Image purple = grid.OverlayImage;
             Assert.NotNull(purple);
             Field<Elegant.Ui.Slider>(demo, "OverlayImageOpacitySlider").Value = 80;
@@ -94,6 +98,36 @@ namespace SimpleDemos.Tests
             Assert.Equal(ImageDrawMethod.Tile, grid.OverlayImageDrawMethod);
             Field<Elegant.Ui.RadioButton>(demo, "AutumnRadioButton").Checked = true;
             Assert.NotSame(purple, grid.OverlayImage);
+        }
+
+        [Fact]
+        public void WorkOrderGroupByTextReadsOnItsBox()
+        {
+            var grid = Field<BoundGridControl>(Show<WorkOrderUserControl>(), "_boundGridControl");
+            using (Bitmap picture = Picture(grid))
+            {
+                var box = Enumerable.Range(0, picture.Width).SelectMany(x => Enumerable.Range(2, 16).Select(y => picture.GetPixel(x, y).ToArgb())).ToList();
+                Assert.NotEqual(SystemColors.ControlDark.ToArgb(), box.GroupBy(c => c).OrderByDescending(g => g.Count()).First().Key);
+                Assert.Contains(SystemColors.ControlDark.ToArgb(), box);
+            }
+        }
+
+        [Fact]
+        public void AHeaderClickSortsTheContactsInTheirGroupsAndASecondReverses()
+        {
+            var grid = Field<BoundGridControl>(Show<ContactsUserControl>(), "ContactGridControl");
+            Column firstName = grid.Columns.FindByDataPropertyName("FirstName");
+            Func<string[]> adams = () => Enumerable.Range(1, 8).Select(i => (string)Value(Row(grid, i), "FirstName")).ToArray();
+            Action clickHeader = () =>
+            {
+                Rectangle cell = Row(grid, 1).Cells[firstName].Bounds;
+                ModalAnswers.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, grid.GetVisibleRow(0).Bounds.Top - 3, 0));
+            };
+            clickHeader();
+            Assert.Equal(adams().OrderBy(n => n, StringComparer.Ordinal), adams());
+            clickHeader();
+            Assert.Equal(adams().OrderByDescending(n => n, StringComparer.Ordinal), adams());
+            Assert.Equal("Last Name: Adams (8)", ((GroupRow)grid.GetVisibleRow(0)).Text);
         }
 
         [Fact]
@@ -108,14 +142,30 @@ namespace SimpleDemos.Tests
         }
 
         [Fact]
-        public void ExportWritesTheBoundContactRows()
+        public void ExportWritesTheContactsInEachMethodToTheFileChosenInTheSaveDialog()
         {
             var demo = Show<ExportUserControl>();
-            string file = Path.Combine(Folder, "contacts.txt");
-            Field<BoundGridControl>(demo, "boundGridControl1").ExportToTabDelimitedText(file, true, true, true);
-            string[] lines = File.ReadAllLines(file);
-            Assert.Equal(24, lines.Count(l => l.Contains("@adventure-works.example")));
-            Assert.Contains(lines, l => l.StartsWith("Title: Mr."));
+            var methods = Field<Elegant.Ui.ComboBox>(demo, "ExportMethodComboBox");
+            string[] extensions = { "txt", "xml", "html" }, starts = { "NameStyle\t", "<?xml", "<html>" };
+            for (int method = 0; method < extensions.Length; method++)
+            {
+                methods.SelectedIndex = method;
+                string file = Path.Combine(Folder, "contacts");
+                using (var answers = new ModalAnswers().Answer("Save As", form =>
+                {
+                    var dialog = ModalAnswers.Field<SaveFileDialog>(form, "owner");
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                }))
+                {
+                    Field<Elegant.Ui.Button>(demo, "ExportButton").PerformClick();
+                    Assert.Single(answers.Seen);
+                }
+                string written = File.ReadAllText(file + "." + extensions[method]);
+                Assert.Equal(24, Regex.Matches(written, "@adventure-works\\.example").Count);
+                Assert.StartsWith(starts[method], written.TrimStart('\uFEFF'));
+                Assert.Contains("Adams", written);
+            }
         }
 
         private class CountingRetriever : IDataPageRetriever

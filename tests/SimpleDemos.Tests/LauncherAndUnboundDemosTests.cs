@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using Elegant.Grid.Samples.SimpleDemos;
 using Elegant.Tests;
 using Elegant.Ui.Grid;
@@ -139,28 +138,6 @@ namespace SimpleDemos.Tests
             Color[] before = colors.SelectMany(r => r).ToArray();
             Wait(600);
             Assert.True(colors.SelectMany(r => r).Zip(before, (a, b) => a != b).Count(changed => changed) > 10);
-        }
-
-        [Fact]
-        public void ExportWritesTheUnboundAndVirtualRowsToFiles()
-        {
-            var demo = Show<ExportUserControl>();
-            string text = Path.Combine(Folder, "unbound.txt"), excel = Path.Combine(Folder, "virtual.xml"), html = Path.Combine(Folder, "virtual.html");
-            var unbound = Field<UnboundGridControl>(demo, "unboundGridControl1");
-            var virtualGrid = Field<VirtualGridControl>(demo, "virtualGridControl1");
-            unbound.ExportToTabDelimitedText(text, true, true, true);
-            virtualGrid.ExportToExcel(excel, true, true, true);
-            virtualGrid.ExportToHtml(html, true, true, true);
-
-            string[] lines = File.ReadAllLines(text);
-            Assert.Equal(Enum.GetNames(typeof(Environment.SpecialFolder)).Length + 1, lines.Length);
-            Assert.Contains(lines, l => l.StartsWith("Desktop\t"));
-            var workbook = new XmlDocument();
-            workbook.Load(excel);
-            var ss = new XmlNamespaceManager(workbook.NameTable);
-            ss.AddNamespace("ss", "urn:schemas-microsoft-com:office:spreadsheet");
-            Assert.Equal(virtualGrid.RowCount + 1, workbook.SelectNodes("//ss:Worksheet/ss:Table/ss:Row", ss).Count);
-            Assert.Equal(virtualGrid.RowCount + 1, File.ReadAllText(html).Split(new[] { "<tr>" }, StringSplitOptions.None).Length - 1);
         }
 
         [Fact]

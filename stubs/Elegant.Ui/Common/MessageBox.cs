@@ -6,18 +6,13 @@ namespace Elegant.Ui
     public enum MessageBoxButtons
     {
         OK = 0,
-        OKCancel = 1,
-        AbortRetryIgnore = 2,
-        YesNoCancel = 3,
         YesNo = 4,
         RetryCancel = 5,
     }
 
     public enum MessageBoxIcon
     {
-        None = 0,
         Error = 16,
-        Question = 32,
         Warning = 48,
         Information = 64,
     }
@@ -26,7 +21,6 @@ namespace Elegant.Ui
     {
         Button1 = 0,
         Button2 = 256,
-        Button3 = 512,
     }
 
     public static class MessageBox

@@ -126,13 +126,13 @@ namespace Elegant.Ui
     {
     }
 
-    public enum TextBoxState { Normal, Hovered, Pressed, Disabled, NormalReadOnly, HoveredReadOnly, PressedReadOnly }
+    public enum TextBoxState { Normal, Hovered, NormalReadOnly, HoveredReadOnly, PressedReadOnly }
 
-    public enum NumericUpDownState { Normal, Hovered, Pressed, Disabled }
+    public enum NumericUpDownState { Normal, Disabled }
 
-    public enum DateTimePickerState { Normal, Hovered, Pressed, Disabled }
+    public enum DateTimePickerState { Normal, Disabled }
 
-    public enum NumericUpDownButtonState { Normal, Hovered, Pressed }
+    public enum NumericUpDownButtonState { Normal, Pressed }
 
     public enum PreviousNextDirection { Previous, Next }
 

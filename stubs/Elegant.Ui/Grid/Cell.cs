@@ -280,7 +280,10 @@ namespace Elegant.Ui.Grid
 
         protected internal override void CommitEditor(System.Windows.Forms.Control editor)
         {
-            DataValue = ((NumericUpDown)editor).Value;
+            // Mono's box may not count a first typed digit as an edit, so the shown text is committed.
+            var box = (NumericUpDown)editor;
+            decimal shown;
+            DataValue = !box.Hexadecimal && decimal.TryParse(box.Text, out shown) ? Math.Max(box.Minimum, Math.Min(box.Maximum, shown)) : box.Value;
         }
     }
 

@@ -128,7 +128,7 @@ namespace Elegant.Ui.Grid
         private ICellEditor _customEditor;
         private bool _customEditorValueChanged;
         private Image _overlayImage;
-        private double _overlayImageOpacity = 0.1;
+        private double _overlayImageOpacity = 0.5;
         private ImageDrawMethod _overlayImageDrawMethod = ImageDrawMethod.Center;
 
         protected GridControlBase()
@@ -234,12 +234,12 @@ namespace Elegant.Ui.Grid
             set { _groupByBoxVisible = value; LayoutNeeded(); }
         }
         private bool _groupByBoxVisible;
+        public bool AllowColumnSorting { get; set; } = true;
         public bool FullRowFocus { get; set; }
         public bool ShowFocusRectangle { get; set; }
         public bool ShowSelectionAlways { get; set; }
 
         // Settings of the designer that this stand-in keeps but does not act on.
-        public bool AllowColumnSorting { get; set; }
         public BorderStyle BorderStyle { get; set; }
         public List<Elegant.Auxilary.TextureGlyph> CustomGlyphs { get; } = new List<Elegant.Auxilary.TextureGlyph>();
         public bool AutoHideVerticalScrollBar { get; set; }
@@ -445,7 +445,7 @@ namespace Elegant.Ui.Grid
         {
             string member = column.DataPropertyName;
             if (string.IsNullOrEmpty(member))
-                return item;
+                return null;
             if (member.StartsWith("[") && member.EndsWith("]"))
                 return ((IList)item)[int.Parse(member.Substring(1, member.Length - 2))];
             PropertyDescriptor property = TypeDescriptor.GetProperties(item).Find(member, true);
@@ -1043,6 +1043,8 @@ namespace Elegant.Ui.Grid
                         return;
                     }
                 }
+                if (hit is ColumnHeaderCell && e.Button == MouseButtons.Left && AllowColumnSorting)
+                    SortByColumn(((Cell)hit).Column);
                 // A click on the cell that already has the focus opens its editor.
                 bool focusedCellClicked = hit is Cell && hit == FocusedCell && e.Button == MouseButtons.Left && ModifierKeys == Keys.None;
                 if (row != null && !(row is HeaderRow) && (e.Button == MouseButtons.Left || !IsSelected(row)))
@@ -1051,6 +1053,17 @@ namespace Elegant.Ui.Grid
                     StartEdit((Cell)hit);
             }
             base.OnMouseDown(e);
+        }
+
+        /// <summary>Sorts by the column after the grouping rules; a second click on it reverses the order.</summary>
+        private void SortByColumn(Column column)
+        {
+            int groups = Math.Min(SortGroupCount, SortRules.Count);
+            SortRule last = SortRules.Count > groups ? SortRules[groups] : null;
+            SortDirection direction = last != null && last.Column == column && last.Direction == SortDirection.Ascending ? SortDirection.Descending : SortDirection.Ascending;
+            while (SortRules.Count > groups)
+                SortRules.RemoveAt(groups);
+            SortRules.Add(new SortRule(column, direction));
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -1377,8 +1390,8 @@ namespace Elegant.Ui.Grid
 
         private void PaintGroupByBox(Graphics graphics, Rectangle bounds)
         {
-            graphics.FillRectangle(SystemBrushes.ControlDark, bounds);
-            Color color = GroupByBoxInfoTextColor.IsEmpty ? SystemColors.ControlLightLight : GroupByBoxInfoTextColor;
+            graphics.FillRectangle(SystemBrushes.Control, bounds);
+            Color color = GroupByBoxInfoTextColor.IsEmpty ? SystemColors.ControlText : GroupByBoxInfoTextColor;
             bounds.Inflate(-6, 0);
             DrawText(graphics, GroupByBoxInfoText, GroupByBoxInfoTextFont ?? Font, color, bounds, ContentAlignment.MiddleLeft, StringTrimming.EllipsisCharacter);
         }
