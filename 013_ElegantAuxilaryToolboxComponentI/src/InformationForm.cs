@@ -159,7 +159,11 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
 		// The engine calls these from its worker thread; each runs on the window's thread.
 		public void AddOperationLogEntry(string message)
 		{
-			if (InvokeRequired) { Invoke(new System.Action<string>(AddOperationLogEntry), message); return; }
+			if (InvokeRequired)
+			{
+				Invoke(new System.Action<string>(AddOperationLogEntry), message);
+				return;
+			}
 			if (OperationLogTextBox.Text.Length == 0)
 				OperationLogTextBox.Text = message;
 			else
@@ -172,14 +176,22 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
 		
 		public void IncreaseOperationProgess(int percentageDelta)
 		{
-			if (InvokeRequired) { Invoke(new System.Action<int>(IncreaseOperationProgess), percentageDelta); return; }
+			if (InvokeRequired)
+			{
+				Invoke(new System.Action<int>(IncreaseOperationProgess), percentageDelta);
+				return;
+			}
 			// The bar throws ArgumentOutOfRangeException if the sum leaves its 0 to 100 range.
 			OperationProgressBar.Value += percentageDelta;
 		}
 		
 		public void SetOperationProgess(int percentage)
 		{
-			if (InvokeRequired) { Invoke(new System.Action<int>(SetOperationProgess), percentage); return; }
+			if (InvokeRequired)
+			{
+				Invoke(new System.Action<int>(SetOperationProgess), percentage);
+				return;
+			}
 			OperationProgressBar.Value = percentage;
 		}
 #endregion

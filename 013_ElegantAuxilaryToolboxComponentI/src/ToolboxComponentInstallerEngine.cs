@@ -607,8 +607,17 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
             {
                 System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
                 foreach (System.Diagnostics.Process process in processes) 
-                    if (String.Compare(process.ProcessName, "devenv", /*ignoreCase:*/ true, CultureInfo.InvariantCulture)==0)
-                        return true;
+                {
+                    try
+                    {
+                        if (String.Compare(process.ProcessName, "devenv", /*ignoreCase:*/ true, CultureInfo.InvariantCulture)==0)
+                            return true;
+                    }
+                    catch(System.InvalidOperationException)
+                    {
+                        // The process ended after the list was read; the others are still looked at.
+                    }
+                }
             }
             catch(System.Exception e)
             {

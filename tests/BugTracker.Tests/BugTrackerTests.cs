@@ -233,7 +233,7 @@ namespace BugTracker.Tests
         }
 
         [Fact]
-        public void PanesAreToggledAndTheLayoutIsKeptAcrossRuns()
+        public void PanesAreToggledAndTheLayoutAndSizeAreKeptAcrossRuns()
         {
             Field<MenuItem>("ShowModuleFiltersPaneMenuItem").PerformClick();
             Field<MenuItem>("ShowBugDescriptionPaneMenuItem").PerformClick();
@@ -241,10 +241,12 @@ namespace BugTracker.Tests
             Assert.False(Field<Panel>("BugDescriptionPanel").Visible);
             Field<MenuItem>("ShowBugDescriptionPaneMenuItem").PerformClick();
             Assert.True(Field<Panel>("BugDescriptionPanel").Visible);
+            _form.Size = new System.Drawing.Size(900, 600);
 
             Field<MenuItem>("ExitMenuItem").PerformClick();
             Assert.True(File.Exists("BugTracker.config"));
             _form = Start();
+            Assert.Equal(new System.Drawing.Size(900, 600), _form.Size);
             Assert.False(Field<MenuItem>("ShowModuleFiltersPaneMenuItem").Checked);
             Assert.False(Field<Panel>("ModuleFiltersPanel").Visible);
             Assert.True(Field<Panel>("BugDescriptionPanel").Visible);

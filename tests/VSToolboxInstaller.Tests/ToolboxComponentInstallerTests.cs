@@ -73,6 +73,32 @@ namespace VSToolboxInstaller.Tests
         }
 
         [Fact]
+        public void TheDevenvCheckFindsADevenvWhileOtherProcessesEnd()
+        {
+            var isVSActive = Engine.GetMethod("IsVSActive", BindingFlags.NonPublic | BindingFlags.Static);
+            string devenv = Path.Combine(Path.GetTempPath(), "devenv");
+            File.Copy("/bin/sleep", devenv, true);
+            // Processes listed before the devenv, ending one after another while the check runs.
+            Process[] ending = Enumerable.Range(0, 150).Select(i => Process.Start("sleep", "0." + (i % 100).ToString("D2"))).ToArray();
+            using (var visualStudio = Process.Start(devenv, "60"))
+            {
+                try
+                {
+                    DateTime end = DateTime.Now.AddSeconds(1.2);
+                    while (DateTime.Now < end)
+                        Assert.True((bool)isVSActive.Invoke(null, null));
+                }
+                finally
+                {
+                    visualStudio.Kill();
+                    visualStudio.WaitForExit();
+                    foreach (Process process in ending)
+                        process.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void InteractiveRunShowsTheProgressWindowAndClosesIt()
         {
             Assert.Equal(0, Run("-Install -TabName Tab -VSVersionAll=" + Installer, "InformationForm", "space"));

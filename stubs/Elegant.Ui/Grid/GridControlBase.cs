@@ -1231,6 +1231,9 @@ namespace Elegant.Ui.Grid
             _editor.Leave += delegate { CommitEdit(); };
             Controls.Add(_editor);
             _editor.Focus();
+            // A number opens selected, so that what is typed replaces it.
+            if (_editor is UpDownBase)
+                ((UpDownBase)_editor).Select(0, _editor.Text.Length);
         }
 
         internal void CommitEdit()

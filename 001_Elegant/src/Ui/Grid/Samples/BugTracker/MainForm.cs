@@ -104,7 +104,7 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 		public MainForm()
 		{
 			// The layout profile is made first, as the old version does; the layout is restored
-			// once the controls exist and the data is read.
+			// on Load, once the form's auto-scaling is done, so a saved size opens as saved.
 			CreateUserLayoutPersistingProfile();
 
 			// DbConnection is created inside InitializeComponent, so the connection string can
@@ -119,8 +119,6 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 			// This runs before Load binds the grid, so the module list is built but no bug filter
 			// is applied yet.
 			FillDataSetFromDb();
-
-			RestoreMainFrameUserLayout();
 		}
 
 		/// <summary>
@@ -1155,6 +1153,8 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 
 		private void MainForm_Load(object sender, System.EventArgs e)
 		{
+			RestoreMainFrameUserLayout();
+
 			BindBugRecordsGridControl();
 
 			if (ModulesGridControl.Rows.Count > 0)
