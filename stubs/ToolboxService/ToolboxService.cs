@@ -11,7 +11,7 @@ namespace System.Drawing.Design
     {
         /// <summary>
         /// One ToolboxItem for each public, non-abstract component type of the assembly that has a public
-        /// parameterless constructor and is not marked [ToolboxItem(false)].
+        /// parameterless constructor and is not marked [ToolboxItem(false)], of the type its [ToolboxItem] names.
         /// </summary>
         public static ICollection GetToolboxItems(Assembly a, string newCodeBase)
         {
@@ -21,9 +21,11 @@ namespace System.Drawing.Design
                 if (type.IsAbstract || !typeof(IComponent).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null)
                     continue;
                 var attribute = (ToolboxItemAttribute)TypeDescriptor.GetAttributes(type)[typeof(ToolboxItemAttribute)];
-                if (attribute == null || attribute.ToolboxItemType == null)
+                if (attribute == null || attribute.ToolboxItemTypeName.Length == 0)
                     continue;
-                var item = (ToolboxItem)Activator.CreateInstance(attribute.ToolboxItemType);
+                // An item type this framework lacks (WinForms' AutoSizeToolboxItem under Mono) gives a plain item.
+                Type itemType = Type.GetType(attribute.ToolboxItemTypeName, false);
+                var item = (ToolboxItem)Activator.CreateInstance(itemType ?? typeof(ToolboxItem));
                 item.Initialize(type);
                 items.Add(item);
             }

@@ -208,14 +208,4 @@ namespace Elegant.Ui
             get { return Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version >= new Version(5, 1); }
         }
     }
-
-    public static class ContentScale
-    {
-        /// <summary>Scales a size by the screen's DPI against 96.</summary>
-        public static Size ScaleSize(Size size)
-        {
-            SizeF factor = Control.ScaleFactor;
-            return new Size((int)Math.Round(size.Width * factor.Width), (int)Math.Round(size.Height * factor.Height));
-        }
-    }
 }

@@ -1,8 +1,10 @@
 // Stand-in for the control library's paint-manager contracts and the control parts that theme systems (003, 005)
 // paint (Elegant.Ui, Elegant.Ui.CommonFiles): the members the themes call or override, with the library's plain
-// defaults. The controls here are parts the library lays out; they paint through the theme that is given them.
+// defaults. The controls here are parts the library lays out (kept out of the toolbox); they paint through the theme
+// that is given them.
 // See stubs/Elegant.Ui/README.md.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -139,6 +141,7 @@ namespace Elegant.Ui
     public enum FormFrameCaptionButtonState { Normal, Hot, Pressed, InactiveNormal, InactiveHot }
 
     /// <summary>A text input with a label; its State is a TextBoxState, NumericUpDownState or DateTimePickerState.</summary>
+    [ToolboxItem(false)]
     public class InputControlWithLabel : Control
     {
     }
@@ -147,30 +150,36 @@ namespace Elegant.Ui
     {
     }
 
+    [ToolboxItem(false)]
     public class CheckedListBoxItemControl : Control
     {
     }
 
     /// <summary>A drop-down button of an editor.</summary>
+    [ToolboxItem(false)]
     public class DropDown : Control
     {
         public bool IsPopupOpen { get; set; }
     }
 
+    [ToolboxItem(false)]
     public class NumericUpDownButton : Control
     {
         public bool IsUpButton { get; set; }
     }
 
+    [ToolboxItem(false)]
     public class DateTimePickerUpDownButton : Control
     {
         public bool IsUpButton { get; set; }
     }
 
+    [ToolboxItem(false)]
     public class SplitButtonChildButton : Control
     {
     }
 
+    [ToolboxItem(false)]
     public class SplitButtonChildDropDown : Control
     {
     }
@@ -187,6 +196,7 @@ namespace Elegant.Ui
     }
 
     /// <summary>A part of a slider: a previous/next button, the track or the thumb.</summary>
+    [ToolboxItem(false)]
     public class SliderPart : Control
     {
         public Slider Slider { get; set; }
@@ -228,6 +238,7 @@ namespace Elegant.Ui
         public FormFrameRightBorder RightBorder { get; private set; }
     }
 
+    [ToolboxItem(false)]
     public class FormFramePart : Control
     {
         public FormFrame FormFrame { get; set; }

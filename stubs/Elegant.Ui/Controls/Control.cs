@@ -1,5 +1,6 @@
-// Stand-in for the control library's controls' base (Elegant.Ui.Control), kept in the common assembly so that the
-// grid, an Elegant.Ui control, derives from it. See stubs/Elegant.Ui/README.md.
+// Stand-in for the control library's controls' base (Elegant.Ui.Control), in the controls' assembly; the grid, an
+// Elegant.Ui control, derives from it. See stubs/Elegant.Ui/README.md.
+using System;
 using System.Drawing;
 
 namespace Elegant.Ui
@@ -51,5 +52,15 @@ namespace Elegant.Ui
 
         /// <summary>The skin the control paints with.</summary>
         public object Skin { get; set; }
+    }
+
+    public static class ContentScale
+    {
+        /// <summary>Scales a size by the screen's DPI against 96.</summary>
+        public static Size ScaleSize(Size size)
+        {
+            SizeF factor = Control.ScaleFactor;
+            return new Size((int)Math.Round(size.Width * factor.Width), (int)Math.Round(size.Height * factor.Height));
+        }
     }
 }
