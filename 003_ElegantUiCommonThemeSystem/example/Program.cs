@@ -1,8 +1,9 @@
 // Does the control library's part for the "System" themes of the common controls (003) and the ribbon (005), as
 // the library would: creates 003's CommonPaintManagerFactory and reads its paint managers, paints a slider's parts
 // and reads the editors' colours through them, reads the skins and paint informations, renders every glyph of
-// both themes onto a bitmap and saves it. There is no uxtheme here, so the themes' classic paths draw; glyphs that
-// draw only through Win32 GDI on a device context (the form frame) are listed as such.
+// both themes onto a bitmap, each on the kind of control the library gives it, and saves it. There is no uxtheme
+// here, so the themes' classic paths draw; glyphs that draw only through Win32 GDI on a device context (the form
+// frame) are listed as such.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -37,7 +38,7 @@ namespace SystemThemesExample
                 {
                     try
                     {
-                        ((Glyph)Activator.CreateInstance(type)).Render(host, graphics, new Rectangle(4, top, 120, 22));
+                        ((Glyph)Activator.CreateInstance(type)).Render(HostFor(type, host), graphics, new Rectangle(4, top, 120, 22));
                     }
                     catch (Exception exception)
                     {
@@ -48,6 +49,21 @@ namespace SystemThemesExample
                 }
             }
             return bitmap;
+        }
+
+        /// <summary>
+        /// The control the library hands a glyph: an up/down button for its glyph, a caption in the caption buttons'
+        /// state (the ribbon's title bar for the ribbon's MDI buttons), else the given host.
+        /// </summary>
+        public static System.Windows.Forms.Control HostFor(Type glyphType, System.Windows.Forms.Control host)
+        {
+            if (glyphType == typeof(Elegant.Ui.RibbonTheme.System.NumericUpDownButtonGlyph))
+                return new NumericUpDownButton { Size = host.Size, State = NumericUpDownButtonState.Normal };
+            if (typeof(TitleBarButtonGlyphBase).IsAssignableFrom(glyphType))
+                return new FormFrameCaption { Size = host.Size, State = FormFrameCaptionButtonState.Normal };
+            if (typeof(Elegant.Ui.RibbonTheme.System.RibbonMdiButtonGlyphBase).IsAssignableFrom(glyphType))
+                return new RibbonCustomTitleBar { Size = host.Size, State = Elegant.Ui.ButtonState.Normal };
+            return host;
         }
 
         public static void Main(string[] args)

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Xml.Serialization;
@@ -15,6 +16,20 @@ namespace Elegant.Ui.Common.Theme.System
     protected abstract CaptionButton CaptionButtonType { get; }
 
     protected abstract UxThemePart ThemePart { get; }
+
+    /// <summary>
+    /// The WINDOW theme's caption button in the host's state, or the classic caption button without
+    /// theme data.
+    /// </summary>
+    public override void Render(global::System.Windows.Forms.Control control, Graphics g, Rectangle bounds, bool rtlCorrection)
+    {
+      FormFrameCaptionButtonState state = (FormFrameCaptionButtonState)((Control)control).State;
+      IntPtr themeHandle = UxThemeHandleCache.GetThemeHandle(control, "WINDOW");
+      if (themeHandle != IntPtr.Zero)
+        UxThemeUtilities.DrawThemeBackground(themeHandle, g, Convert.ToInt32(ThemePart), Convert.ToInt32(GetThemeState(state)), Control.RectangleToWindowfulParent(control, bounds));
+      else
+        ControlPaint.DrawCaptionButton(g, bounds, CaptionButtonType, GetButtonState(state));
+    }
 
     /// <summary>
     /// ButtonState has no hot value, so hot states draw as normal. Pressed becomes pushed; every

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Elegant.Ui.RibbonTheme.System {
@@ -17,7 +18,7 @@ namespace Elegant.Ui.RibbonTheme.System {
 
         #region Properties
         /// <summary>
-        /// Subclasses choose which window button is drawn; the base draws none itself.
+        /// Subclasses choose which window button is drawn.
         /// </summary>
         protected abstract CaptionButton CaptionButtonType {
             get;
@@ -32,6 +33,20 @@ namespace Elegant.Ui.RibbonTheme.System {
         #endregion
 
         #region Methods
+        /// <summary>
+        /// The WINDOW theme's button in the host's state, or the classic caption button without theme data.
+        /// </summary>
+        public override void Render(global::System.Windows.Forms.Control control, Graphics g, Rectangle bounds, Boolean rtlCorrection) {
+            global::Elegant.Ui.ButtonState state = (global::Elegant.Ui.ButtonState)((Control)control).State;
+            IntPtr themeHandle = UxThemeHandleCache.GetThemeHandle(control, "WINDOW");
+            if(themeHandle != IntPtr.Zero) {
+                UxThemeUtilities.DrawThemeBackground(themeHandle, g, Convert.ToInt32(ThemePart), Convert.ToInt32(GetThemeState(state)), Control.RectangleToWindowfulParent(control, bounds));
+            }
+            else {
+                ControlPaint.DrawCaptionButton(g, bounds, CaptionButtonType, GetButtonState(state));
+            }
+        }
+
         /// <summary>
         /// Maps ribbon button states to Windows Forms button states; Hot maps to Normal because
         /// that type has no hover state.

@@ -114,6 +114,19 @@ namespace SystemThemes.Tests
         }
 
         [Fact]
+        public void CaptionButtonsDrawTheClassicCaptionButtonInTheirHostsState()
+        {
+            var size = new Size(24, 20);
+            using (var caption = new FormFrameCaption { State = FormFrameCaptionButtonState.Pressed })
+            using (var titleBar = new RibbonCustomTitleBar { State = Elegant.Ui.ButtonState.Hot })
+            {
+                // Unthemed, the close button sits one pixel further left and the minimize button one further right.
+                AssertSamePixels(Draw(size, (g, r) => ControlPaint.DrawCaptionButton(g, new Rectangle(-1, 0, 24, 20), CaptionButton.Close, ButtonState.Pushed)), Render(new TitleBarCloseButtonGlyph(), caption, size));
+                AssertSamePixels(Draw(size, (g, r) => ControlPaint.DrawCaptionButton(g, new Rectangle(1, 0, 24, 20), CaptionButton.Minimize, ButtonState.Normal)), Render(new RibbonMdiMinimizeButtonGlyph(), titleBar, size));
+            }
+        }
+
+        [Fact]
         public void CheckMarksMeasureTheirBitmapWithoutATheme()
         {
             Assert.Equal(new Size(12, 12), new PopupMenuToggleButtonPressedMarkImageNormalGlyph().DesiredSize);
