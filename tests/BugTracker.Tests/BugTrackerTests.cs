@@ -197,6 +197,19 @@ namespace BugTracker.Tests
         }
 
         [Fact]
+        public void AFailedSaveKeepsTheChangesToWriteLater()
+        {
+            BugCell(0, "DescriptionColumn").DisplayValue = "Flickers on resize";
+            Sql("UPDATE BugRecords SET Severity = Severity + 1");
+            using (var answers = new ModalAnswers().Answer("Database connection problem", DialogResult.OK))
+            {
+                _form.SaveDataSetToDb();
+                Assert.Equal(new[] { "Database connection problem" }, answers.Seen);
+            }
+            Assert.True(_form.DataSet.HasChanges());
+        }
+
+        [Fact]
         public void OptionsOkSavesAndCancelDiscards()
         {
             using (var answers = new ModalAnswers().Answer("Options", options =>

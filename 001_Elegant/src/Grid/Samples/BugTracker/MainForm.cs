@@ -28,8 +28,11 @@ namespace Elegant.Grid.Samples.BugTracker
 			
 			InitializeComponent();
 			// This replaces the connection string set in InitializeComponent. If the profile has
-			// no entry, _ConnectionString is still null here.
-			DbConnection.ConnectionString = _ConnectionString;
+			// no entry, _ConnectionString is still null here and the designer value is kept.
+			if (_ConnectionString != null)
+			{
+				DbConnection.ConnectionString = _ConnectionString;
+			}
 
 			_DataSet = new ElegantBugTrackerDataSet();
 			
@@ -1136,9 +1139,10 @@ namespace Elegant.Grid.Samples.BugTracker
 			catch (Exception)
 			{
 				MessageBox.Show("Cannot establish connection to database. Probably connection string is incorrect.", "Database connection problem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 
-			// AcceptChanges runs whether or not the updates above succeeded. After it, no row
+			// AcceptChanges runs only when the updates above succeeded. After it, no row
 			// counts as changed, and rows marked deleted are removed from the tables.
 			try
 			{
