@@ -1129,9 +1129,10 @@ namespace Elegant.Ui.Grid.Samples.BugTracker
 			{
 				MessageBox.Show("Cannot establish connection to database. Probably connection string is incorrect.", "Database connection problem", 
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 
-			// AcceptChanges runs whether or not the updates above succeeded. Afterwards every row
+			// AcceptChanges runs only when the updates above succeeded. Afterwards every row
 			// is Unchanged and deleted rows are gone, so a later Update sends nothing for them.
 			try
 			{
