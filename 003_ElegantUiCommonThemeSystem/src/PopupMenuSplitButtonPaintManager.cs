@@ -18,7 +18,7 @@ namespace Elegant.Ui.Common.Theme.System
 
         public override Color GetTextColor(global::System.Windows.Forms.Control control)
         {
-            return control.Enabled ? SystemColors.ControlText : SystemColors.Control;
+            return control.Enabled ? SystemColors.ControlText : SystemColors.GrayText;
         }
 
         public override Glyph GetBackgroundGlyph(global::System.Windows.Forms.Control control)
