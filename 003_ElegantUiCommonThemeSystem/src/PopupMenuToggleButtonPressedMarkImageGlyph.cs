@@ -92,7 +92,7 @@ namespace Elegant.Ui.Common.Theme.System
                     }
                     finally
                     {
-                        WinApi.DeleteDC(hdc);
+                        WinApi.ReleaseDC(IntPtr.Zero, hdc);
                     }
                 }
             }

@@ -176,6 +176,7 @@ namespace Elegant.Ui
         [DllImport("msimg32.dll")] public static extern bool GradientFill(IntPtr hdc, TRIVERTEX[] vertexes, int vertexCount, GRADIENT_RECT[] meshes, int meshCount, int mode);
         [DllImport("user32.dll")] public static extern IntPtr GetWindowLong(IntPtr hwnd, int index);
         [DllImport("user32.dll")] public static extern IntPtr GetDC(IntPtr hwnd);
+        [DllImport("user32.dll")] public static extern int ReleaseDC(IntPtr hwnd, IntPtr hdc);
         [DllImport("gdi32.dll")] public static extern IntPtr CreateDIBSection(IntPtr hdc, [In] BITMAPINFO info, int usage, out IntPtr bits, IntPtr section, int offset);
         [DllImport("gdi32.dll")] public static extern IntPtr CreateCompatibleDC(IntPtr hdc);
         [DllImport("gdi32.dll")] public static extern bool BitBlt(IntPtr hdc, int x, int y, int width, int height, IntPtr source, int sourceX, int sourceY, TernaryRasterOperations operation);
