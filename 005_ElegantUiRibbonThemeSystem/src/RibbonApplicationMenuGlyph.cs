@@ -42,10 +42,10 @@ namespace Elegant.Ui.RibbonTheme.System
             Rectangle clientRectagle = control.ClientRectangle;
             clientRectagle.X += skin.Padding.Left - 1;
             // The inner border grows one pixel into the padding on each side. With padding
-            // 10/10/10/10 and a client area of 200x300, the rectangle is (9,9) at 182x278.
+            // 10/10/10/10 and a client area of 200x300, the rectangle is (9,9) at 182x282.
             clientRectagle.Width -= skin.Padding.Horizontal - 2;
             clientRectagle.Y += skin.Padding.Top - 1;
-            clientRectagle.Height -= skin.Padding.Vertical + 2;
+            clientRectagle.Height -= skin.Padding.Vertical - 2;
             ControlPaint.DrawBorder(g, clientRectagle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
 
