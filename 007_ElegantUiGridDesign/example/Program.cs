@@ -56,7 +56,7 @@ namespace DesignerHostExample
 
         public bool IsValidName(string name)
         {
-            return !string.IsNullOrEmpty(name) && char.IsLetter(name[0]) && name.All(char.IsLetterOrDigit) && _container.Components[name] == null;
+            return !string.IsNullOrEmpty(name) && !char.IsDigit(name[0]) && name.All(c => char.IsLetterOrDigit(c) || c == '_') && _container.Components[name] == null;
         }
 
         public void ValidateName(string name)

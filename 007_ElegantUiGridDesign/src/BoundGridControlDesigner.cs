@@ -161,6 +161,15 @@ namespace Elegant.Ui.Grid.Design
                                 // gives "PriceColumn", then "PriceColumn1", "PriceColumn2" until
                                 // the name service accepts one.
                                 string columnComponentName = columnName + "Column";
+                                // Characters not allowed in an identifier become underscores, and a
+                                // leading digit gets an underscore prefix.
+                                char[] nameChars = columnComponentName.ToCharArray();
+                                for (int j = 0; j < nameChars.Length; j++)
+                                    if (!char.IsLetterOrDigit(nameChars[j]) && nameChars[j] != '_')
+                                        nameChars[j] = '_';
+                                columnComponentName = new string(nameChars);
+                                if (char.IsDigit(columnComponentName[0]))
+                                    columnComponentName = "_" + columnComponentName;
                                 int columnComponentNameAppendix = 0;
                                 // The loop ends only when the name service accepts a candidate;
                                 // the counter grows by one each pass.

@@ -1,6 +1,8 @@
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DesignerHostExample;
 using Elegant.Tests;
@@ -38,6 +40,17 @@ namespace GridDesign.Tests
             Assert.NotSame(first, _designed.Grid.Columns[0]);
             Assert.Null(first.Site);
             Assert.Equal(expected, Columns());
+        }
+
+        [Fact]
+        public void ADataColumnNameThatIsNoIdentifierStillGivesAColumn()
+        {
+            ((DataTable)_designed.Grid.DataSource).Columns.Add("2nd Price", typeof(decimal));
+            // Run aside, so that a name search that never ends fails the test instead of hanging it.
+            var verb = new Thread(_designed.RetrieveColumns) { IsBackground = true };
+            verb.Start();
+            Assert.True(verb.Join(10000));
+            Assert.Equal("_2nd_PriceColumn:2nd Price:2nd Price:NumericCell", Columns()[3]);
         }
 
         [Fact]
