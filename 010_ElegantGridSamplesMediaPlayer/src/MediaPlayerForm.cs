@@ -469,6 +469,10 @@ namespace Elegant.Grid.Samples.MediaPlayer
 					AddFilesFromDirectory( directories[ i ] );
 				}
 			}
+			catch ( UnauthorizedAccessException )
+			{
+				// A folder without read access is skipped; the rest of the tree is still scanned.
+			}
 			finally
 			{
 				System.Windows.Forms.Cursor.Current = cursor;
