@@ -102,6 +102,25 @@ namespace Elegant.Grid.Samples.PuzzleGame
             }
          }
 
+         // Only even arrangements can be reached by sliding moves, so an odd one swaps two cells
+         int inversions = 0;
+         for( int a = 0; a < 15; a++ )
+         {
+            for( int b = a + 1; b < 15; b++ )
+            {
+               Point pa = (Point)generatedPairs[ a ];
+               Point pb = (Point)generatedPairs[ b ];
+               if( ( pa.Y * 4 + pa.X ) > ( pb.Y * 4 + pb.X ) )
+                  inversions++;
+            }
+         }
+         if( ( inversions % 2 ) == 1 )
+         {
+            object firstPair = generatedPairs[ 0 ];
+            generatedPairs[ 0 ] = generatedPairs[ 1 ];
+            generatedPairs[ 1 ] = firstPair;
+         }
+
          // Set puzzle pieces using generated pairs
          for( int i = 0; i < 15; i++ )
          {
