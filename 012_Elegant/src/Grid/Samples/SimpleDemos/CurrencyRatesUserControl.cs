@@ -314,7 +314,7 @@ namespace Elegant.Grid.Samples.SimpleDemos
 			// of rate deviation.
 			if(e.Cell.Column == RateDeviationColumn)
 			{
-				// Stays 0 for the first row or a row with no data, so it is drawn with neither
+				// Stays 0 for the last row or a row with no data, so it is drawn with neither
 				// colour nor icon.
 				decimal rateDeviation = 0;
 
@@ -323,12 +323,12 @@ namespace Elegant.Grid.Samples.SimpleDemos
 				if(rowView != null)
 				{
 					AdventureWorks.CurrencyRateRow row = (AdventureWorks.CurrencyRateRow)rowView.Row;
-					// Get the data from Data Source (data storage) of previous row  
-					DataRowView prevRowView = (DataRowView)CurrencyRateGridControl.GetDataSourceItemByRowIndex(e.Cell.Row.Index - 1);
+					// Get the data from Data Source (data storage) of the next row, which is the previous day  
+					DataRowView prevRowView = (DataRowView)CurrencyRateGridControl.GetDataSourceItemByRowIndex(e.Cell.Row.Index + 1);
 					if(prevRowView != null)
 					{
 						AdventureWorks.CurrencyRateRow prevRow = (AdventureWorks.CurrencyRateRow)prevRowView.Row;
-						// Example: this row 1.0500, previous row 1.0400 gives 0.0100, which shows
+						// Example: this row 1.0500, previous day 1.0400 gives 0.0100, which shows
 						// green with icon 0.
 						rateDeviation = row.AverageRate - prevRow.AverageRate; 
 					}
