@@ -41,8 +41,9 @@ namespace Elegant.Grid.Samples.SimpleDemos
 			// Both photo columns are decoded in full on every paint just to read the width and
 			// height.
 			using(Stream stream = new MemoryStream(productPhotoRow.ThumbNailPhoto)) 
+			using(Image thumbImage = Image.FromStream(stream))
 			{
-				this.PaintImageInfo(g, thumbPhotoInfoRect, Image.FromStream(stream ), 
+				this.PaintImageInfo(g, thumbPhotoInfoRect, thumbImage, 
 					productPhotoRow.ThumbnailPhotoFileName, productPhotoRow.ThumbNailPhoto.Length ,
 					cellFont, rowTextColor);
 			}
@@ -59,8 +60,9 @@ namespace Elegant.Grid.Samples.SimpleDemos
 			largePhotoInfoRect.Height = halfHeight;
 
 			using(Stream stream = new MemoryStream(productPhotoRow.LargePhoto)) 
+			using(Image largeImage = Image.FromStream(stream))
 			{
-				this.PaintImageInfo(g, largePhotoInfoRect, Image.FromStream(stream ), 
+				this.PaintImageInfo(g, largePhotoInfoRect, largeImage, 
 					productPhotoRow.LargePhotoFileName, productPhotoRow.LargePhoto.Length ,
 					cellFont, rowTextColor);
 			}
