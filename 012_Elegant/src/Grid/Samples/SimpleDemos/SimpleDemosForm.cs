@@ -397,7 +397,7 @@ namespace Elegant.Grid.Samples.SimpleDemos
 		/// </summary>
 		private void SetCurrentDemo(DemoInfo demo)
 		{
-			// A null focused grid item arrives here as a null demo and throws. The caller's
+			// A null demo throws; the caller skips a null focused grid item. The caller's
 			// finally block still restores the cursor.
 			if (demo == null || demo.UserControlType == null || demo.Name == null || demo.Name.Length <= 0 ||
 				demo.NotesPageResourcePath == null) {
@@ -479,7 +479,10 @@ namespace Elegant.Grid.Samples.SimpleDemos
 			// The finally block resets the cursor even when demo creation or notes loading throws.
 			try {
 				// this sets up the notes page and the demo control, does not update the navigation panel
-				this.SetCurrentDemo((DemoInfo)this.NavigationGridControl.FocusedDataSourceItem);
+				DemoInfo demo = (DemoInfo)this.NavigationGridControl.FocusedDataSourceItem;
+				if (demo != null) {
+					this.SetCurrentDemo(demo);
+				}
 			}
 			finally {
 				// restore Cursor
