@@ -43,8 +43,9 @@ namespace Elegant.Ui.Grid.Samples.SimpleDemos
 
 			// Each photo is decoded from its bytes on every paint just to read its pixel size.
 			using (Stream stream = new MemoryStream(productPhotoRow.ThumbNailPhoto))
+			using (Image image = Image.FromStream(stream))
 			{
-				PaintImageInfo(g, firstRect, Image.FromStream(stream), productPhotoRow.ThumbnailPhotoFileName, productPhotoRow.ThumbNailPhoto.Length, 
+				PaintImageInfo(g, firstRect, image, productPhotoRow.ThumbnailPhotoFileName, productPhotoRow.ThumbNailPhoto.Length, 
 					font, color);
 			}
 
@@ -58,8 +59,9 @@ namespace Elegant.Ui.Grid.Samples.SimpleDemos
 			secondRect.Height = halfHeight;
 
 			using (Stream stream = new MemoryStream(productPhotoRow.LargePhoto))
+			using (Image image = Image.FromStream(stream))
 			{
-				PaintImageInfo(g, secondRect, Image.FromStream(stream), productPhotoRow.LargePhotoFileName, productPhotoRow.LargePhoto.Length,
+				PaintImageInfo(g, secondRect, image, productPhotoRow.LargePhotoFileName, productPhotoRow.LargePhoto.Length,
 					font, color);
 			}
 		}
