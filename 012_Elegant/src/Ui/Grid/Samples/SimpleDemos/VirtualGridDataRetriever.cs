@@ -118,7 +118,7 @@ namespace Elegant.Ui.Grid.Samples.SimpleDemos
       // them. For boundary 200 and 50 rows per page this asks for "TOP 50 ... WHERE Index > 200".
       _Command.CommandText = "Select TOP " + rowsPerPage + " " + CommaSeparatedListOfColumnNames +
                              " From WorkOrder WHERE Index > " +
-                             lowerPageBoundary;
+                             lowerPageBoundary + " ORDER BY Index";
 
       _Adapter.SelectCommand = _Command;
       var resultTable = new DataTable();
