@@ -81,7 +81,7 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
         }
         /// <summary>
         /// Per-version routine that rebuilds the tab; it is called repeatedly until it completes
-        /// without throwing.
+        /// without throwing or the attempts run out.
         /// </summary>
         private delegate void VSVersionInstallationRoutine( DTE dte, string tabName, string pathToAssembly );
 
@@ -200,9 +200,9 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
                     // we're usually trying to perform operations that include extensive VS IDE signalling
                     // but who knows what actually goes wrong behind the scenes...
                     int tryCount = 0;
-                    // Any exception from the routine causes another attempt with no delay; the
-                    // loop ends only on success or after int.MaxValue attempts.
-                    for(;tryCount < int.MaxValue;++tryCount)
+                    // Any exception from the routine causes another attempt after a short delay;
+                    // the loop ends on success or after MaxTryCount attempts.
+                    for(;tryCount < MaxTryCount;++tryCount)
                     {
                         try
                         {
@@ -213,6 +213,7 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
                         }
                         catch(Exception)
                         {
+                            System.Threading.Thread.Sleep(RetryDelayMilliseconds);
                         }
                     }
                 }
@@ -495,9 +496,9 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
                     // we're usually trying to perform operations that include extensive VS IDE signalling
                     // but who knows what actually goes wrong behind the scenes...
                     int tryCount = 0;
-                    // Same unbounded retry as installation; a tab that is not found still counts
+                    // Same bounded retry as installation; a tab that is not found still counts
                     // as success.
-                    for(;tryCount < int.MaxValue;++tryCount)
+                    for(;tryCount < MaxTryCount;++tryCount)
                     {
                         try
                         {
@@ -521,6 +522,7 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
                         }
                         catch(Exception)
                         {
+                            System.Threading.Thread.Sleep(RetryDelayMilliseconds);
                         }
                     }
                 }
@@ -650,6 +652,10 @@ namespace Elegant.Auxilary.ToolboxComponentInstaller
         // detected and installable versions of VS IDE
         private static VSVersionInstallationInfo[] _CurrentVSVersionInstallationInfos;
         private static InformationForm _InformationForm;
+
+        // retry limits for busy Visual Studio IDE calls
+        private const int MaxTryCount = 100;
+        private const int RetryDelayMilliseconds = 100;
 
         private static bool PrepareCurrentInstallationInfos( CommandLineArguments commandLineArguments)
         {
