@@ -35,7 +35,7 @@ namespace Elegant.Ui.Common.Theme.System
 
 		public override Color GetTextColor(global::System.Windows.Forms.Control control)
 		{
-			var state = (TextBoxState)((Control)(object)control).State;
+			var state = (TextBoxState)((Control)control).State;
 
 			switch (state)
 			{

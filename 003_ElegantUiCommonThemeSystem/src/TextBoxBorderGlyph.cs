@@ -17,7 +17,7 @@ namespace Elegant.Ui.Common.Theme.System
 				// State priority is disabled first, then focused (drawn as pressed), then hovered,
 				// otherwise normal. The arrow state values are reused for the text box part.
 				UxThemeState state = UxThemeState.ComboBoxDropDownArrowNormal;
-				var c = (Control)(object)control;
+				var c = (Control)control;
 				if (! ((global::System.Windows.Forms.Control)c).Enabled)
 				{
 					state = UxThemeState.ComboBoxDropDownArrowDisabled;

@@ -38,7 +38,7 @@ namespace Elegant.Ui.RibbonTheme.System
             }
             // The control's skin is assumed to be an ApplicationMenuSkin; any other skin type
             // throws InvalidCastException.
-            ApplicationMenuSkin skin = (ApplicationMenuSkin)(object)((Control)control).Skin;
+            ApplicationMenuSkin skin = (ApplicationMenuSkin)((Control)control).Skin;
             Rectangle clientRectagle = control.ClientRectangle;
             clientRectagle.X += skin.Padding.Left - 1;
             // The inner border grows one pixel into the padding on each side. With padding
