@@ -38,19 +38,19 @@ namespace Elegant.Ui.Common.Theme.System
     {
       if (button.IsUpButton)
       {
-        if (_upDownButtonGlyph == null)
+        if (_upButtonGlyph == null)
         {
-          _upDownButtonGlyph = new NumericUpDownButtonGlyph();
-          _upDownButtonGlyph.UpButton = true;
+          _upButtonGlyph = new NumericUpDownButtonGlyph();
+          _upButtonGlyph.UpButton = true;
         }
-        return _upDownButtonGlyph;
+        return _upButtonGlyph;
       }
-      if (_downDownButtonGlyph == null)
+      if (_downButtonGlyph == null)
       {
-        _downDownButtonGlyph = new NumericUpDownButtonGlyph();
-        _downDownButtonGlyph.UpButton = false;
+        _downButtonGlyph = new NumericUpDownButtonGlyph();
+        _downButtonGlyph.UpButton = false;
       }
-      return _downDownButtonGlyph;
+      return _downButtonGlyph;
     }
 
     protected override Image GetUpDownButtonArrow(DateTimePickerUpDownButton button)
@@ -151,8 +151,8 @@ namespace Elegant.Ui.Common.Theme.System
 
     private Glyph _borderGlyph;
     private Glyph _dropDownButtonGlyph;
-    private NumericUpDownButtonGlyph _upDownButtonGlyph;
-    private NumericUpDownButtonGlyph _downDownButtonGlyph;
+    private NumericUpDownButtonGlyph _upButtonGlyph;
+    private NumericUpDownButtonGlyph _downButtonGlyph;
     private Glyph _selectionGlyph;
     private Glyph _imageBoxGlyph;
   }

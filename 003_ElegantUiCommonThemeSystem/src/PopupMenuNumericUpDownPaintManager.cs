@@ -5,7 +5,7 @@ namespace Elegant.Ui.Common.Theme.System {
 	using global::System.Text;
 	using global::System.Windows.Forms;
 	using Elegant.Ui.CommonFiles;
-	using RNG = Elegant.Ui.RibbonTheme.System;
+	using RibbonThemeSystem = Elegant.Ui.RibbonTheme.System;
 
 	public class PopupMenuNumericUpDownPaintManager : NumericUpDownPaintManagerBase, IPopupMenuNumericUpDownPaintManager {
 		#region NumericUpDownPaintManagerBase members
@@ -46,21 +46,21 @@ namespace Elegant.Ui.Common.Theme.System {
 			// Up and down buttons need separate cached glyphs because UpButton is fixed on each
 			// instance.
 			if (button.IsUpButton) {
-				if (_upDownButtonGlyph == null) {
-					_upDownButtonGlyph = new RNG.NumericUpDownButtonGlyph();
-					_upDownButtonGlyph.UpButton = true;
+				if (_upButtonGlyph == null) {
+					_upButtonGlyph = new RibbonThemeSystem.NumericUpDownButtonGlyph();
+					_upButtonGlyph.UpButton = true;
 				}
-				return _upDownButtonGlyph;
+				return _upButtonGlyph;
 			}
-			if (_downDownButtonGlyph == null) {
-				_downDownButtonGlyph = new RNG.NumericUpDownButtonGlyph();
-				_downDownButtonGlyph.UpButton = false;
+			if (_downButtonGlyph == null) {
+				_downButtonGlyph = new RibbonThemeSystem.NumericUpDownButtonGlyph();
+				_downButtonGlyph.UpButton = false;
 			}
-			return _downDownButtonGlyph;
+			return _downButtonGlyph;
 		}
 
-		RNG.NumericUpDownButtonGlyph _upDownButtonGlyph;
-		RNG.NumericUpDownButtonGlyph _downDownButtonGlyph;
+		RibbonThemeSystem.NumericUpDownButtonGlyph _upButtonGlyph;
+		RibbonThemeSystem.NumericUpDownButtonGlyph _downButtonGlyph;
 
 		protected override Image GetUpDownButtonArrow(NumericUpDownButton button) {
 			// Returns null; this manager supplies no arrow image.
