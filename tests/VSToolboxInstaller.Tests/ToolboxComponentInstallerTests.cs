@@ -25,7 +25,14 @@ namespace VSToolboxInstaller.Tests
                 for (int i = 0; i < windowsAndKeys.Length; i += 2)
                 {
                     string search = "search --onlyvisible --name \"" + windowsAndKeys[i] + "\"";
-                    string window = Xdotool("search --sync --onlyvisible --name \"" + windowsAndKeys[i] + "\"").Split('\n')[0];
+                    // Polled: a window that another test's program closes while xdotool walks the window
+                    // tree ends that search with an X error and no output.
+                    string window = Xdotool(search).Split('\n')[0];
+                    for (int wait = 0; wait < 150 && window.Length == 0; wait++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                        window = Xdotool(search).Split('\n')[0];
+                    }
                     Assert.True(window.Length > 0, "no window " + windowsAndKeys[i]);
                     Xdotool("key --window " + window + " " + windowsAndKeys[i + 1]);
                     for (int wait = 0; wait < 100 && Xdotool(search).Split('\n').Contains(window); wait++)
