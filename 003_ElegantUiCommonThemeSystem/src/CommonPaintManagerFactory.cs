@@ -87,9 +87,11 @@ namespace Elegant.Ui.Common.Theme.System
         {
             get
             {
-                return _statusBarSliderPaintManager ?? (_statusBarSliderPaintManager = new StatusBarSliderPaintManager());
+                return _backstageViewSliderPaintManager ?? (_backstageViewSliderPaintManager = new StatusBarSliderPaintManager());
             }
         }
+
+        private ISliderPaintManager _backstageViewSliderPaintManager;
 
         /// <summary>
         /// Shared helper for the common painting work; it is created lazily and cached like the

@@ -43,7 +43,7 @@ namespace SystemThemes.Tests
         }
 
         [Fact]
-        public void TheFactoryCreatesEachPaintManagerOnceAndTheSlidersOfStatusBarAndBackstageViewShareOne()
+        public void TheFactoryCreatesEachPaintManagerOnceAndEachSliderKindHasItsOwn()
         {
             using (var factory = new CommonPaintManagerFactory())
             {
@@ -51,7 +51,9 @@ namespace SystemThemes.Tests
                 Assert.Same(factory.SliderPaintManager, factory.SliderPaintManager);
                 Assert.Same(factory.PopupMenuComboBoxPaintManager, factory.PopupMenuComboBoxPaintManager);
                 Assert.IsType<StatusBarSliderPaintManager>(factory.StatusBarSliderPaintManager);
-                Assert.Same(factory.StatusBarSliderPaintManager, factory.BackstageViewSliderPaintManager);
+                Assert.IsType<StatusBarSliderPaintManager>(factory.BackstageViewSliderPaintManager);
+                Assert.Same(factory.BackstageViewSliderPaintManager, factory.BackstageViewSliderPaintManager);
+                Assert.NotSame(factory.StatusBarSliderPaintManager, factory.BackstageViewSliderPaintManager);
                 Assert.NotSame(factory.SliderPaintManager, factory.StatusBarSliderPaintManager);
             }
         }
